@@ -909,7 +909,6 @@ namespace DrasaNex
                 serialPort.DtrEnable = false;
                 serialPort.RtsEnable = false;
                 serialPort.ReadTimeout = 1;
-                serialPort.ReceivedBytesThreshold = 1;
 
                 try
                 {

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Threading;
 using Extensions;
 using DrasaNex.Properties;
-using LabJack;
 
 namespace DrasaNex
 {

@@ -1550,7 +1550,6 @@ namespace DrasaNex
                 serialPort.RtsEnable = false;
                 // A 1 ms read timeout keeps ReadByte from stalling the reader loop.
                 serialPort.ReadTimeout = 1;
-                serialPort.ReceivedBytesThreshold = 1;
                 try
                 {
                     serialPort.Open();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using DrasaNex.RadiationSafety;
 
 namespace DrasaNex
 {

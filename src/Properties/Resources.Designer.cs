@@ -66,5 +66,25 @@ namespace DrasaNex.Properties {
                 return ((System.Drawing.Icon)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap VellaTia {
+            get {
+                object obj = ResourceManager.GetObject("VellaTia", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Icon mirotro {
+            get {
+                object obj = ResourceManager.GetObject("mirotro", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
     }
 }
