@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,28 @@ namespace DrasaNex.Tests
                 Ui.Click(main, "aboutToolStripMenuItem_Click");
                 Assert.Equal("DrasaNex " + typeof(frmMain).Assembly.GetName().Version, shown);
             });
+        }
+
+        [Fact]
+        public void M4_DebugTerminalSendsTypedLineAndShowsReply()
+        {
+            using (SimPort port = new SimPort("mx9000"))
+            {
+                Ui.Run(() =>
+                {
+                    frmMX9000 mx = new frmMX9000(null);
+                    mx.Show();
+                    port.OpenIn(mx);
+                    Ui.Click(mx, "debugTerminalToolStripMenuItem_Click");
+                    frmDebug debug = Ui.Field<frmDebug>(mx, "debug");
+                    MethodInfo keyPress = typeof(frmDebug).GetMethod("debugterminal_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (char c in "GET 2\r")
+                        keyPress.Invoke(debug, new object[] { debug, new KeyPressEventArgs(c) });
+                    Assert.True(port.WaitForCommand("GET 2"));
+                    RichTextBox terminal = Ui.Field<RichTextBox>(debug, "debugterminal");
+                    Assert.True(Ui.WaitFor(() => terminal.Text.Contains("GOT 2:" + port.Device.Value(2))));
+                });
+            }
         }
     }
 }
