@@ -949,6 +949,12 @@ namespace DrasaNex
 
                     currentStatusLabel.Text = "OK - Connected";
 
+                    // A window already on screen identifies the device now; one opened with a
+                    // port does it when first shown.
+                    if (Visible)
+                    {
+                        frmMX9000_Shown(this, EventArgs.Empty);
+                    }
                 }
                 catch (Exception)
                 {

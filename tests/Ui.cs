@@ -83,6 +83,13 @@ namespace DrasaNex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>The Text of a private control or tool-strip item.</summary>
+        public static string Text(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            return (string)item.GetType().GetProperty("Text").GetValue(item, null);
+        }
+
         /// <summary>Calls a private handler as a click on the control would.</summary>
         public static void Click(object owner, string handler)
         {

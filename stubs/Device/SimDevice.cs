@@ -28,6 +28,8 @@ namespace DrasaNex.Stubs
         public readonly string[,] Table = new string[10, 2];
         /// <summary>MX9000: the linearization rows, frequency then k-factor, 1-based on the wire.</summary>
         public readonly List<string[]> MxTable = new List<string[]>();
+        /// <summary>While set, commands are received but not answered, as by a device that hangs.</summary>
+        public volatile bool Silent;
 
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         // Per gallon, in the order of volume_base: pulses (k-factor), oz, gal, bbl, cc, m^3, mL, L.
@@ -50,7 +52,8 @@ namespace DrasaNex.Stubs
             if (family == "mx9000")
             {
                 Seed("1=90001234", "2=1", "3=2", "4=1", "17=100.0", "18=50.0", "21=1.0", "22=1.0", "26=0", "27=0",
-                     "28=1", "29=1", "30=0", "31=0", "34=2", "35=1", "36=3", "37=2", "38=1.0", "50=2", "52=50", "57=0", "101=1");
+                     "28=1", "29=1", "30=0", "31=0", "34=2", "35=1", "36=3", "37=2", "38=1.0", "50=2", "52=50", "53=5", "54=1000", "55=5000", "56=10",
+                     "57=0", "59=25", "60=2", "61=1000", "62=5000", "63=10", "101=1");
                 MxTable.Add(new[] { "1", "51" });
                 MxTable.Add(new[] { "2", "51" });
             }
@@ -111,7 +114,7 @@ namespace DrasaNex.Stubs
                     line.Clear();
                     Received.Enqueue(command);
                     string reply = Handle(command);
-                    if (reply != null) Write(output, reply);
+                    if (reply != null && !Silent) Write(output, reply);
                     if (reply == "$sotFW") Write(output, ReadPage(input, lastWasCR));
                     continue;
                 }
