@@ -28,6 +28,7 @@ namespace DrasaNex
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rt50Button = new System.Windows.Forms.Button();
             this.mx9000Button = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -65,6 +66,16 @@ namespace DrasaNex
             this.checkForUpdatesToolStripMenuItem.Text = "Check for Updates";
             this.checkForUpdatesToolStripMenuItem.Click += new System.EventHandler(this.checkForUpdatesToolStripMenuItem_Click);
             // 
+            // rt50Button
+            // 
+            this.rt50Button.Location = new System.Drawing.Point(12, 62);
+            this.rt50Button.Name = "rt50Button";
+            this.rt50Button.Size = new System.Drawing.Size(260, 28);
+            this.rt50Button.TabIndex = 2;
+            this.rt50Button.Text = "RT50";
+            this.rt50Button.UseVisualStyleBackColor = true;
+            this.rt50Button.Click += new System.EventHandler(this.rt50Button_Click);
+            // 
             // mx9000Button
             // 
             this.mx9000Button.Location = new System.Drawing.Point(12, 126);
@@ -81,6 +92,7 @@ namespace DrasaNex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 166);
             this.Controls.Add(this.mx9000Button);
+            this.Controls.Add(this.rt50Button);
             this.Controls.Add(this.menuStrip1);
             this.Icon = global::DrasaNex.Properties.Resources.awicon;
             this.MainMenuStrip = this.menuStrip1;
@@ -100,6 +112,7 @@ namespace DrasaNex
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
+        private System.Windows.Forms.Button rt50Button;
         private System.Windows.Forms.Button mx9000Button;
     }
 }

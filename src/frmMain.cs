@@ -52,6 +52,11 @@ namespace DrasaNex
             return false;
         }
 
+        private void rt50Button_Click(object sender, EventArgs e)
+        {
+            new frmRT50(null).Show();
+        }
+
         private void mx9000Button_Click(object sender, EventArgs e)
         {
             new frmMX9000(null).Show();

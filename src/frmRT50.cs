@@ -1027,7 +1027,7 @@ namespace DrasaNex
                     }
                     else
                     {
-                        if (frmMain.checkforMainboardUpdate("RT50_DC_Loop", fw_revistion))
+                        if (frmMain.checkforMainboardUpdate("RT50_LoopDC", fw_revistion))
                         {
                             updateAvailable.Visible = true;
                         }
@@ -1570,6 +1570,11 @@ namespace DrasaNex
                     reader.Start();
 
                     currentStatusLabel.Text = "OK - Connected";
+
+                    // A window already on screen loads the device and starts polling now; one
+                    // opened with a port does it when first shown.
+                    if (Visible)
+                        frmRT50_Shown_Global();
                 }
                 catch (Exception)
                 {

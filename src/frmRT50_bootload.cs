@@ -51,7 +51,7 @@ namespace DrasaNex
             {
                 string BinaryVersion;
                 
-                if( parentForm.variant == (uint)SerialNumber_Variant.RT50_1_vol ) // RT50 Battery
+                if( parentForm.variant == (uint)RT50_Variant_t.RT50_BATTERY ) // RT50 Battery
                 {
                     BinaryVersion = "RT50_Battery_01." + i.ToString("D2") + ".bin";
                 }
@@ -336,12 +336,12 @@ namespace DrasaNex
                 {
                     // File names are checked against the device variant by substring only; an
                     // unmatched pick keeps start disabled.
-                    if (parentForm.variant == (uint)SerialNumber_Variant.RT50_1_vol && !firmwareFile.Text.Contains("RT50_Battery"))
+                    if (parentForm.variant == (uint)RT50_Variant_t.RT50_BATTERY && !firmwareFile.Text.Contains("RT50_Battery"))
                     {
                         Status_Text.Text = "Binary must be for RT50 Battery, e.g. RT50_Battery_xx.xx.bin";
                         startButton.Enabled = false;
                     }
-                    else if (parentForm.variant != (uint)SerialNumber_Variant.RT50_1_vol && !firmwareFile.Text.Contains("RT50_LoopDC"))
+                    else if (parentForm.variant != (uint)RT50_Variant_t.RT50_BATTERY && !firmwareFile.Text.Contains("RT50_LoopDC"))
                     {
                         Status_Text.Text = "Binary must be for RT50 Loop/DC, e.g. RT50_LoopDC_xx.xx.bin";
                         startButton.Enabled = false;

@@ -24,7 +24,7 @@ namespace DrasaNex
             parentForm = parent;
             InitializeComponent();
             // The Battery variant has no info group, so the window is shrunk to hide it.
-            if (parentForm.variant == (uint)SerialNumber_Variant.RT50_1_vol) // RT50 Battery
+            if (parentForm.variant == (uint)RT50_Variant_t.RT50_BATTERY) // RT50 Battery
             {
                 Size = new System.Drawing.Size(281, 107);
                 DigitalIOGroupBox.Visible = false;
@@ -50,8 +50,8 @@ namespace DrasaNex
             }
 
             // If this isn't an RT50 -1V Model
-            if (parentForm.variant == (uint)SerialNumber_Variant.RT50_1vol_DC
-                || parentForm.variant == (uint)SerialNumber_Variant.RT50_2000_loop
+            if (parentForm.variant == (uint)RT50_Variant_t.RT50_DC
+                || parentForm.variant == (uint)RT50_Variant_t.RT50_LOOP
                 ) // Loop / DC
             {
                 update_DC_LOOP();

@@ -62,20 +62,41 @@ namespace DrasaNex.Tests
         public static void Pump(int ms) { WaitFor(() => false, ms); }
 
         /// <summary>
-        /// Runs the action on the first open form of type T once it shows, from a timer that keeps
+        /// Runs the action on the first visible open form that matches, from a timer that keeps
         /// ticking inside a modal loop; the action is expected to close that form.
         /// </summary>
-        public static void WhenShown<T>(Action<T> action) where T : Form
+        public static void WhenShown(Func<Form, bool> match, Action<Form> action)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
                 if (form == null) return;
                 timer.Dispose();
                 action(form);
             };
             timer.Start();
+        }
+
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            WhenShown(f => f is T, f => action((T)f));
+        }
+
+        /// <summary>Clicks the named button (OK, Yes, No...) of the next message box.</summary>
+        public static void AnswerMessageBox(string button)
+        {
+            WhenShown(f => f.GetType().Name == "MessageBoxForm",
+                box => Descendants(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c)) yield return d;
+            }
         }
 
         public static T Field<T>(object owner, string name)
