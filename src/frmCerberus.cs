@@ -928,6 +928,11 @@ namespace DrasaNex
                     reader.Start();
 
                     currentStatusLabel.Text = "OK - Connected";
+
+                    // A window already on screen loads the device and starts polling now; one
+                    // opened with a port does it when first shown.
+                    if (Visible)
+                        frmCerberus_Shown_Global();
                 }
                 catch (Exception)
                 {

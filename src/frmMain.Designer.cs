@@ -28,6 +28,7 @@ namespace DrasaNex
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cerberusButton = new System.Windows.Forms.Button();
             this.rt50Button = new System.Windows.Forms.Button();
             this.mx9000Button = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
@@ -66,6 +67,16 @@ namespace DrasaNex
             this.checkForUpdatesToolStripMenuItem.Text = "Check for Updates";
             this.checkForUpdatesToolStripMenuItem.Click += new System.EventHandler(this.checkForUpdatesToolStripMenuItem_Click);
             // 
+            // cerberusButton
+            // 
+            this.cerberusButton.Location = new System.Drawing.Point(12, 30);
+            this.cerberusButton.Name = "cerberusButton";
+            this.cerberusButton.Size = new System.Drawing.Size(260, 28);
+            this.cerberusButton.TabIndex = 1;
+            this.cerberusButton.Text = "Edge Sensor (Cerberus)";
+            this.cerberusButton.UseVisualStyleBackColor = true;
+            this.cerberusButton.Click += new System.EventHandler(this.cerberusButton_Click);
+            // 
             // rt50Button
             // 
             this.rt50Button.Location = new System.Drawing.Point(12, 62);
@@ -93,6 +104,7 @@ namespace DrasaNex
             this.ClientSize = new System.Drawing.Size(284, 166);
             this.Controls.Add(this.mx9000Button);
             this.Controls.Add(this.rt50Button);
+            this.Controls.Add(this.cerberusButton);
             this.Controls.Add(this.menuStrip1);
             this.Icon = global::DrasaNex.Properties.Resources.awicon;
             this.MainMenuStrip = this.menuStrip1;
@@ -112,6 +124,7 @@ namespace DrasaNex
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
+        private System.Windows.Forms.Button cerberusButton;
         private System.Windows.Forms.Button rt50Button;
         private System.Windows.Forms.Button mx9000Button;
     }

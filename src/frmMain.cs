@@ -52,6 +52,11 @@ namespace DrasaNex
             return false;
         }
 
+        private void cerberusButton_Click(object sender, EventArgs e)
+        {
+            new frmCerberus(null).Show();
+        }
+
         private void rt50Button_Click(object sender, EventArgs e)
         {
             new frmRT50(null).Show();

@@ -28,9 +28,7 @@ namespace DrasaNex.Tests
 
         static T Dialog<T>(frmMX9000 mx) where T : Form
         {
-            T dialog = mx.FormList.OfType<T>().Single();
-            Assert.True(Ui.WaitFor(() => dialog.Visible));
-            return dialog;
+            return Ui.Dialog<T>(mx);
         }
 
         [Fact]

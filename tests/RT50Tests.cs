@@ -28,13 +28,9 @@ namespace DrasaNex.Tests
             }
         }
 
-        /// <summary>Opens a dialog through its menu handler, which pauses polling first.</summary>
         static T Menu<T>(frmRT50 rt50, string handler) where T : Form
         {
-            Ui.Click(rt50, handler);
-            T dialog = null;
-            Assert.True(Ui.WaitFor(() => (dialog = rt50.FormList.OfType<T>().FirstOrDefault()) != null && dialog.Visible));
-            return dialog;
+            return Ui.Dialog<T>(rt50, handler);
         }
 
         static string ListValue(frmRT50 rt50, int row)
@@ -66,21 +62,15 @@ namespace DrasaNex.Tests
         [Fact]
         public void R2_LiveValuesAndUpdateBadge()
         {
-            string firmware = frmMain.FirmwareDir;
-            frmMain.FirmwareDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllBytes(Path.Combine(frmMain.FirmwareDir, "RT50_LoopDC_01.06.bin"), new byte[1]);
-            try
+            Ui.WithFirmware("RT50_LoopDC_01.06.bin", 1, 0, new int[0], () =>
+            Run((port, rt50) =>
             {
-                Run((port, rt50) =>
-                {
-                    Assert.True(Ui.WaitFor(() => ListValue(rt50, 2) != "--" && Ui.Text(rt50, "TotalBox") != "0.0"));
-                    Assert.InRange(decimal.Parse(ListValue(rt50, 2)), 90, 110);
-                    Assert.Equal("100.00", ListValue(rt50, 1));
-                    Assert.True(Ui.Field<ToolStripTextBox>(rt50, "updateAvailable").Visible);
-                    Assert.True(Ui.Field<GroupBox>(rt50, "groupBox2").Visible);
-                });
-            }
-            finally { frmMain.FirmwareDir = firmware; }
+                Assert.True(Ui.WaitFor(() => ListValue(rt50, 2) != "--" && Ui.Text(rt50, "TotalBox") != "0.0"));
+                Assert.InRange(decimal.Parse(ListValue(rt50, 2)), 90, 110);
+                Assert.Equal("100.00", ListValue(rt50, 1));
+                Assert.True(Ui.Field<ToolStripTextBox>(rt50, "updateAvailable").Visible);
+                Assert.True(Ui.Field<GroupBox>(rt50, "groupBox2").Visible);
+            }));
         }
 
         [Fact]
@@ -231,13 +221,7 @@ namespace DrasaNex.Tests
             {
                 frmRT50_lintable lin = Menu<frmRT50_lintable>(rt50, "linearizerTableToolStripMenuItem_Click");
                 Assert.True(port.WaitForCommand("$getLT,9"));
-                Ui.WhenShown(f => f.Text == "Add Row", prompt =>
-                {
-                    TextBox[] boxes = prompt.Controls.OfType<TextBox>().ToArray();
-                    boxes[0].Text = "100";
-                    boxes[1].Text = "50";
-                    prompt.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                });
+                Ui.AnswerAddRow("100", "50");
                 Ui.Field<Button>(lin, "AddRow_btn").PerformClick();
                 Ui.Field<Button>(lin, "setlintablebtn").PerformClick();
                 Assert.Equal(new[] { "100.000", "50.0000" }, new[] { port.Device.Table[0, 0], port.Device.Table[0, 1] });
@@ -296,26 +280,17 @@ namespace DrasaNex.Tests
         [Fact]
         public void R17_FirmwareUpgradeSendsEachNonBlankPage()
         {
-            string firmware = frmMain.FirmwareDir;
-            frmMain.FirmwareDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            byte[] image = Enumerable.Repeat((byte)0xFF, 0x30000).ToArray();
-            image[0x3000] = 1;
-            image[0x3000 + 2 * 128 + 5] = 2;
-            File.WriteAllBytes(Path.Combine(frmMain.FirmwareDir, "RT50_LoopDC_01.07.bin"), image);
-            try
+            Ui.WithFirmware("RT50_LoopDC_01.07.bin", 0x30000, 128, new[] { 0, 2 }, () =>
+            Run((port, rt50) =>
             {
-                Run((port, rt50) =>
-                {
-                    frmRT50_bootload boot = Menu<frmRT50_bootload>(rt50, "upgradeMainboardFirmwareToolStripMenuItem_Click");
-                    Assert.EndsWith("RT50_LoopDC_01.07.bin", Ui.Text(boot, "firmwareFile"));
-                    Ui.AnswerMessageBox("OK");
-                    Ui.Field<Button>(boot, "startButton").PerformClick();
-                    Assert.Equal(new[] { 0, 2 }, port.Device.PagesWritten);
-                    Assert.Equal(new[] { "true", "1234" }, new[] { 202, 204 }.Select(port.Device.Value));
-                    Assert.Empty(rt50.FormList);
-                });
-            }
-            finally { frmMain.FirmwareDir = firmware; }
+                frmRT50_bootload boot = Menu<frmRT50_bootload>(rt50, "upgradeMainboardFirmwareToolStripMenuItem_Click");
+                Assert.EndsWith("RT50_LoopDC_01.07.bin", Ui.Text(boot, "firmwareFile"));
+                Ui.AnswerMessageBox("OK");
+                Ui.Field<Button>(boot, "startButton").PerformClick();
+                Assert.Equal(new[] { 0, 2 }, port.Device.PagesWritten);
+                Assert.Equal(new[] { "true", "1234" }, new[] { 202, 204 }.Select(port.Device.Value));
+                Assert.Empty(rt50.FormList);
+            }));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -97,6 +99,46 @@ namespace DrasaNex.Tests
                 yield return c;
                 foreach (Control d in Descendants(c)) yield return d;
             }
+        }
+
+        /// <summary>
+        /// Opens a dialog through a window's handler (none when the caller already did) and waits
+        /// until it is in the window's FormList and on screen.
+        /// </summary>
+        public static T Dialog<T>(Form window, string handler = null) where T : Form
+        {
+            if (handler != null) Click(window, handler);
+            ArrayList list = Field<ArrayList>(window, "FormList");
+            T dialog = null;
+            Xunit.Assert.True(WaitFor(() => (dialog = list.OfType<T>().FirstOrDefault()) != null && dialog.Visible));
+            return dialog;
+        }
+
+        /// <summary>Fills the linearizer's "Add Row" prompt when it shows, and presses OK.</summary>
+        public static void AnswerAddRow(string frequency, string kFactor)
+        {
+            WhenShown(f => f.Text == "Add Row", prompt =>
+            {
+                TextBox[] boxes = prompt.Controls.OfType<TextBox>().ToArray();
+                boxes[0].Text = frequency;
+                boxes[1].Text = kFactor;
+                prompt.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Runs the test with frmMain.FirmwareDir pointed at a new folder holding one image: all
+        /// 0xFF (blank) from offset 0x3000 but for a byte in each of the given pages.
+        /// </summary>
+        public static void WithFirmware(string name, int size, int pageSize, int[] pages, Action test)
+        {
+            string saved = frmMain.FirmwareDir;
+            frmMain.FirmwareDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            byte[] image = Enumerable.Repeat((byte)0xFF, size).ToArray();
+            foreach (int page in pages) image[0x3000 + page * pageSize + page] = (byte)page;
+            File.WriteAllBytes(Path.Combine(frmMain.FirmwareDir, name), image);
+            try { test(); }
+            finally { frmMain.FirmwareDir = saved; }
         }
 
         public static T Field<T>(object owner, string name)
