@@ -30,6 +30,7 @@ namespace DrasaNex
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cerberusButton = new System.Windows.Forms.Button();
             this.rt50Button = new System.Windows.Forms.Button();
+            this.fipButton = new System.Windows.Forms.Button();
             this.mx9000Button = new System.Windows.Forms.Button();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -87,6 +88,16 @@ namespace DrasaNex
             this.rt50Button.UseVisualStyleBackColor = true;
             this.rt50Button.Click += new System.EventHandler(this.rt50Button_Click);
             // 
+            // fipButton
+            // 
+            this.fipButton.Location = new System.Drawing.Point(12, 94);
+            this.fipButton.Name = "fipButton";
+            this.fipButton.Size = new System.Drawing.Size(260, 28);
+            this.fipButton.TabIndex = 3;
+            this.fipButton.Text = "FIP";
+            this.fipButton.UseVisualStyleBackColor = true;
+            this.fipButton.Click += new System.EventHandler(this.fipButton_Click);
+            // 
             // mx9000Button
             // 
             this.mx9000Button.Location = new System.Drawing.Point(12, 126);
@@ -103,6 +114,7 @@ namespace DrasaNex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 166);
             this.Controls.Add(this.mx9000Button);
+            this.Controls.Add(this.fipButton);
             this.Controls.Add(this.rt50Button);
             this.Controls.Add(this.cerberusButton);
             this.Controls.Add(this.menuStrip1);
@@ -126,6 +138,7 @@ namespace DrasaNex
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
         private System.Windows.Forms.Button cerberusButton;
         private System.Windows.Forms.Button rt50Button;
+        private System.Windows.Forms.Button fipButton;
         private System.Windows.Forms.Button mx9000Button;
     }
 }

@@ -62,6 +62,11 @@ namespace DrasaNex
             new frmRT50(null).Show();
         }
 
+        private void fipButton_Click(object sender, EventArgs e)
+        {
+            new frmFIP(null).Show();
+        }
+
         private void mx9000Button_Click(object sender, EventArgs e)
         {
             new frmMX9000(null).Show();
