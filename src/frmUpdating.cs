@@ -118,6 +118,9 @@ namespace DrasaNex
                         StreamReader reader = new StreamReader(response.GetResponseStream());
 
                         string htmlText = reader.ReadToEnd();
+                        // Frees the connection; the default limit of two per host would otherwise
+                        // stall the third check in a session until the request times out.
+                        response.Close();
                         Regex regex = new Regex("<a href=\".*\">(?<name>.*)</a>", RegexOptions.IgnoreCase);
                         MatchCollection matches = regex.Matches(htmlText);
 

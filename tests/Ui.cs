@@ -19,6 +19,7 @@ namespace DrasaNex.Tests
     static class Ui
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         static Ui()
         {
@@ -39,6 +40,8 @@ namespace DrasaNex.Tests
                     catch (Exception e) { error = e; }
                     finally
                     {
+                        foreach (System.Windows.Forms.Timer t in watchers) t.Dispose();
+                        watchers.Clear();
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
                         done.Set();
                     }
@@ -70,6 +73,7 @@ namespace DrasaNex.Tests
         public static void WhenShown(Func<Form, bool> match, Action<Form> action)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            watchers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
