@@ -8,14 +8,18 @@ namespace DrasaNex.Tests
     public class LauncherTests
     {
         [Fact]
-        public void M1_LauncherOpensTheMX9000Window()
+        public void M1_LauncherOpensEachDeviceWindow()
         {
             Ui.Run(() =>
             {
                 frmMain main = new frmMain();
                 main.Show();
+                Ui.Field<Button>(main, "cerberusButton").PerformClick();
+                Ui.Field<Button>(main, "rt50Button").PerformClick();
+                Ui.Field<Button>(main, "fipButton").PerformClick();
                 Ui.Field<Button>(main, "mx9000Button").PerformClick();
-                Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<frmMX9000>().Any(f => f.Visible)));
+                Assert.True(Ui.WaitFor(() => new[] { typeof(frmCerberus), typeof(frmRT50), typeof(frmFIP), typeof(frmMX9000) }
+                    .All(t => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == t && f.Visible))));
             });
         }
 
