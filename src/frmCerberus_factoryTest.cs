@@ -115,7 +115,7 @@ namespace DrasaNex
         private void frmCerberus_factoryTest_FormClosing(object sender, FormClosingEventArgs e)
         {
             parentForm.unlockButtons();
-            parentForm.pollingTimer.Enabled = true;
+            parentForm.resume_polling();
 
             // refreshForm is called only when this form was found in the list.
             int index = parentForm.FormList.IndexOf(this);

@@ -299,6 +299,9 @@ namespace DrasaNex.Tests
                 Ui.Field<Button>(factory, "test_button").PerformClick();
                 Assert.Equal(new[] { "11223344", "87654321", "1" }, new[] { 5, 4, 214 }.Select(port.Device.Value));
                 Assert.EndsWith("Device test result: PASS", Ui.Text(factory, "label2"));
+                factory.Close();
+                int before = port.Device.Received.Count(c => c == "$get,20");
+                Assert.True(Ui.WaitFor(() => port.Device.Received.Count(c => c == "$get,20") > before, 3000));
             });
         }
 
