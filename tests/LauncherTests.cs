@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,18 @@ namespace DrasaNex.Tests
                     Assert.True(Ui.WaitFor(() => terminal.Text.Contains("GOT 2:" + port.Device.Value(2))));
                 });
             }
+        }
+
+        [Fact]
+        public void UpdateBadgeComparesTheNewestImageWithTheDeviceVersion()
+        {
+            Ui.WithFirmware("RT50_Battery_01.03.bin", 1, 0, new int[0], () =>
+            {
+                File.WriteAllBytes(Path.Combine(frmMain.FirmwareDir, "RT50_Battery_01.07.bin"), new byte[1]);
+                Assert.True(frmMain.checkforMainboardUpdate("RT50_Battery", 106));
+                Assert.False(frmMain.checkforMainboardUpdate("RT50_Battery", 107));
+                Assert.False(frmMain.checkforMainboardUpdate("EdgeSensor", 100));
+            });
         }
     }
 }
