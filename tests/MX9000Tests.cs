@@ -26,11 +26,6 @@ namespace DrasaNex.Tests
                 Ui.Run(() => test(port, Open(port)));
         }
 
-        static T Dialog<T>(frmMX9000 mx) where T : Form
-        {
-            return Ui.Dialog<T>(mx);
-        }
-
         [Fact]
         public void X1_OfflineThenConnectIdentifiesTheDeviceThenCloses()
         {
@@ -150,7 +145,7 @@ namespace DrasaNex.Tests
             Run((port, mx) =>
             {
                 Ui.Field<Button>(mx, "configLimitBtn").PerformClick();
-                frmLimits limits = Dialog<frmLimits>(mx);
+                frmLimits limits = Ui.Dialog<frmLimits>(mx);
                 Ui.Field<ComboBox>(limits, "Limit2DropDown1").SelectedIndex = 1;
                 Ui.Field<ComboBox>(limits, "Limit2DropDown2").SelectedIndex = 0;
                 Ui.Field<NumericUpDown>(limits, "Limit2_Num1").Value = 42;
@@ -167,7 +162,7 @@ namespace DrasaNex.Tests
             Run((port, mx) =>
             {
                 Ui.Field<Button>(mx, "configAnalogOutBtn").PerformClick();
-                frmAnalogOut analog = Dialog<frmAnalogOut>(mx);
+                frmAnalogOut analog = Ui.Dialog<frmAnalogOut>(mx);
                 Assert.Equal(1, Ui.Field<ComboBox>(analog, "outputTypeSelector").SelectedIndex);
                 Ui.Field<ComboBox>(analog, "outputTypeSelector").SelectedIndex = 0;
                 Ui.Field<NumericUpDown>(analog, "input1").Value = 12;
@@ -184,7 +179,7 @@ namespace DrasaNex.Tests
             Run((port, mx) =>
             {
                 Ui.Click(mx, "ratioToolStripMenuItem_Click");
-                frmRatio ratio = Dialog<frmRatio>(mx);
+                frmRatio ratio = Ui.Dialog<frmRatio>(mx);
                 Ui.Field<ComboBox>(ratio, "ratioType").SelectedIndex = 1;
                 Ui.Field<NumericUpDown>(ratio, "targetNumber").Value = 4;
                 Ui.Field<NumericUpDown>(ratio, "idealRatio").Value = 2;
@@ -202,7 +197,7 @@ namespace DrasaNex.Tests
             Run((port, mx) =>
             {
                 Ui.Click(mx, "linearziationToolStripMenuItem_Click");
-                frmLinearization lin = Dialog<frmLinearization>(mx);
+                frmLinearization lin = Ui.Dialog<frmLinearization>(mx);
                 Ui.Field<CheckBox>(lin, "enableLinTable").Checked = true;
                 Ui.Field<NumericUpDown>(lin, "selectedIndex").Value = 2;
                 Ui.Field<NumericUpDown>(lin, "frequency").Value = 30;
@@ -223,7 +218,7 @@ namespace DrasaNex.Tests
             Run((port, mx) =>
             {
                 Ui.Click(mx, "customUnitSettingsToolStripMenuItem_Click");
-                frmCustomUnitSettings custom = Dialog<frmCustomUnitSettings>(mx);
+                frmCustomUnitSettings custom = Ui.Dialog<frmCustomUnitSettings>(mx);
                 Ui.Field<TextBox>(custom, "ratePerGallonValue").Text = "2.5";
                 Ui.Field<Button>(custom, "setButton").PerformClick();
                 Assert.Equal("2.5", port.Device.Value(38));
@@ -248,7 +243,7 @@ namespace DrasaNex.Tests
                 password.Text = "62135";
                 Ui.Field<Button>(login, "btnLogin").PerformClick();
                 Assert.True(mx.suenbld);
-                Assert.True(Dialog<frmMXSuperUser>(mx).Visible);
+                Assert.True(Ui.Dialog<frmMXSuperUser>(mx).Visible);
             });
         }
 

@@ -28,11 +28,6 @@ namespace DrasaNex.Tests
             }
         }
 
-        static T Menu<T>(frmRT50 rt50, string handler) where T : Form
-        {
-            return Ui.Dialog<T>(rt50, handler);
-        }
-
         static string ListValue(frmRT50 rt50, int row)
         {
             return Ui.Field<ListView>(rt50, "displayValuesView").Items[row].SubItems[1].Text;
@@ -197,7 +192,7 @@ namespace DrasaNex.Tests
         {
             Run((port, rt50) =>
             {
-                frmRT50_calibration cal = Menu<frmRT50_calibration>(rt50, "calibrationToolStripMenuItem_Click");
+                frmRT50_calibration cal = Ui.Dialog<frmRT50_calibration>(rt50, "calibrationToolStripMenuItem_Click");
                 Ui.Field<RadioButton>(cal, "channelB").Checked = true;
                 Button next = Ui.Field<Button>(cal, "nextButton");
                 next.PerformClick();
@@ -219,7 +214,7 @@ namespace DrasaNex.Tests
         {
             Run((port, rt50) =>
             {
-                frmRT50_lintable lin = Menu<frmRT50_lintable>(rt50, "linearizerTableToolStripMenuItem_Click");
+                frmRT50_lintable lin = Ui.Dialog<frmRT50_lintable>(rt50, "linearizerTableToolStripMenuItem_Click");
                 Assert.True(port.WaitForCommand("$getLT,9"));
                 Ui.AnswerAddRow("100", "50");
                 Ui.Field<Button>(lin, "AddRow_btn").PerformClick();
@@ -237,7 +232,7 @@ namespace DrasaNex.Tests
         {
             Run((port, rt50) =>
             {
-                frmRT50_btsettings bt = Menu<frmRT50_btsettings>(rt50, "bluetoothSettingsToolStripMenuItem_Click");
+                frmRT50_btsettings bt = Ui.Dialog<frmRT50_btsettings>(rt50, "bluetoothSettingsToolStripMenuItem_Click");
                 Assert.Equal("MAC Address: " + port.Device.Value(217), Ui.Text(bt, "mac_addr_txt"));
                 Ui.Field<TextBox>(bt, "bluetoothName").Text = "Pump7";
                 Ui.Field<Button>(bt, "setbtn").PerformClick();
@@ -251,7 +246,7 @@ namespace DrasaNex.Tests
         {
             Run((port, rt50) =>
             {
-                frmRT50_time_menu time = Menu<frmRT50_time_menu>(rt50, "timeToolStripMenuItem_Click");
+                frmRT50_time_menu time = Ui.Dialog<frmRT50_time_menu>(rt50, "timeToolStripMenuItem_Click");
                 Ui.Field<TextBox>(time, "hour_b").Text = "03";
                 Ui.Field<TextBox>(time, "minute_b").Text = "04";
                 Ui.Field<TextBox>(time, "second_b").Text = "05";
@@ -267,7 +262,7 @@ namespace DrasaNex.Tests
         {
             Run((port, rt50) =>
             {
-                frmRT50_limits limits = Menu<frmRT50_limits>(rt50, "limitsToolStripMenuItem_Click");
+                frmRT50_limits limits = Ui.Dialog<frmRT50_limits>(rt50, "limitsToolStripMenuItem_Click");
                 Ui.Field<CheckBox>(limits, "Limit1Enabled").Checked = true;
                 Ui.Field<NumericUpDown>(limits, "Limit1Threshold_f").Value = 25;
                 Ui.Field<ComboBox>(limits, "Limit1SourceBox").SelectedIndex = 1;
@@ -283,7 +278,7 @@ namespace DrasaNex.Tests
             Ui.WithFirmware("RT50_LoopDC_01.07.bin", 0x30000, 128, new[] { 0, 2 }, () =>
             Run((port, rt50) =>
             {
-                frmRT50_bootload boot = Menu<frmRT50_bootload>(rt50, "upgradeMainboardFirmwareToolStripMenuItem_Click");
+                frmRT50_bootload boot = Ui.Dialog<frmRT50_bootload>(rt50, "upgradeMainboardFirmwareToolStripMenuItem_Click");
                 Assert.EndsWith("RT50_LoopDC_01.07.bin", Ui.Text(boot, "firmwareFile"));
                 Ui.AnswerMessageBox("OK");
                 Ui.Field<Button>(boot, "startButton").PerformClick();

@@ -55,10 +55,10 @@ namespace DrasaNex.Tests
         }
 
         /// <summary>Types a port name into a window's port box and clicks its Open button.</summary>
-        public void OpenIn(Form window, string portBox = "comList", string openButton = "openButton")
+        public void OpenIn(Form window)
         {
-            Ui.Field<ComboBox>(window, portBox).Text = Name;
-            Ui.Field<Button>(window, openButton).PerformClick();
+            Ui.Field<ComboBox>(window, "comList").Text = Name;
+            Ui.Field<Button>(window, "openButton").PerformClick();
         }
     }
 }
