@@ -523,11 +523,9 @@ namespace DrasaNex
                 if (decimal.TryParse(kFactorInputBox.Text, out kFactorValue)
                 && decimal.TryParse(frequencyInputBox.Text, out freqValue))
                 {
-                    // The entry is inserted before the > 0 check, so a zero or negative value
-                    // still changes the table even though the message says the row was not added.
-                    this.addTableEntrySorted(freqValue, kFactorValue);
                     if ((freqValue > 0)&&(kFactorValue > 0))
                     {
+                        this.addTableEntrySorted(freqValue, kFactorValue);
                         //first find out how many entries are in the frequency table
                         int num_entries = 0;
                         for (num_entries = 0; num_entries < LIN_TABLE_SIZE; num_entries++)

@@ -504,9 +504,9 @@ namespace DrasaNex
             if (check_prompt != DialogResult.OK) return;
             if (Decimal.TryParse(ppgTextBox.Text, out kfactor) && Decimal.TryParse(freqPPGBox.Text, out freqPPG))
             {
-                addTableEntrySorted(freqPPG, kfactor);
                 if (freqPPG > 0 && kfactor > 0)
                 {
+                    addTableEntrySorted(freqPPG, kfactor);
                     int lastValid_index = 0;
 
                     //Parse last table entry

@@ -556,12 +556,9 @@ namespace DrasaNex
                 if (decimal.TryParse(KBox.Text, out newKFactor) &&
                                 decimal.TryParse(freqBox.Text, out newFreq))
                 {
-                    // The entry is inserted before the values are checked. A zero or negative
-                    // value is still placed in the table even though the message says the row was
-                    // not added.
-                    addTableEntrySorted(newFreq, newKFactor);
                     if (newFreq > 0 && newKFactor > 0)
                     {
+                        addTableEntrySorted(newFreq, newKFactor);
                         int filled_rows = 0;
                         // count filled rows in the table
                         for (; filled_rows < LIN_TABLE_SIZE; filled_rows++)
