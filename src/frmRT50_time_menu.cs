@@ -46,8 +46,8 @@ namespace DrasaNex
             /// Updates the boxes where the user can type in a new time with the current time and date. Run only once, when the form is opened.
             int hour_int;
             bool AM_BOOL = true; // testing for AM or PM. 
-            // Hours above 12 are shown as PM minus 12, e.g. a device hour of 15 shows as "03" with
-            // PM selected.
+            // Hours from 12 are shown as PM, those above 12 minus 12, e.g. a device hour of 15 shows
+            // as "03" with PM selected and 12 as "12" with PM selected.
             string strHours = string.Format("{0}", parentForm.getParam(RT50_parsefield.PF_CURRENT_TIME_HOUR));
             string strMinutes = string.Format("{0}", parentForm.getParam(RT50_parsefield.PF_CURRENT_TIME_MINUTE));
             string strSeconds = string.Format("{0}", parentForm.getParam(RT50_parsefield.PF_CURRENT_TIME_SECOND));
@@ -55,10 +55,11 @@ namespace DrasaNex
             // If the hour text doesn't parse, hour_int stays 0 and the box shows "00".
             int.TryParse(strHours, out hour_int);               /// Parse the hour as an integer because we must do some checking for am/pm
             
-            if (hour_int > 12)
+            if (hour_int >= 12)
             {
                 AM_BOOL = false;
-                hour_int -= 12;
+                if (hour_int > 12)
+                    hour_int -= 12;
             }
             strHours = hour_int.ToString();
             // Pads a one-character value to two, e.g. "7" becomes "07"; longer values are left as
@@ -143,10 +144,11 @@ namespace DrasaNex
             /// Scrub carriage returns.
             strHours = strHours.Replace("\r", string.Empty);
             int.TryParse(strHours, out hour_int);   /// Parse the hour as an integer because we must do some checking for am/pm
-            if (hour_int > 12)
+            if (hour_int >= 12)
             {
                 AM_BOOL = false;
-                hour_int -= 12;
+                if (hour_int > 12)
+                    hour_int -= 12;
             }
             strHours = hour_int.ToString();
             if (strHours.Length < 2)
@@ -235,13 +237,19 @@ namespace DrasaNex
 
             int hour_int;
             string strHour = hour_b.Text;
-            // PM adds 12 to the typed hour, e.g. "03" PM is sent as "15". AM sends the typed text
-            // unchanged. An unparsable hour with PM is sent as "12".
+            // PM adds 12 to a typed hour below 12, e.g. "03" PM is sent as "15" and "12" PM as "12".
+            // AM sends "12" as "0" and any other typed text unchanged. An unparsable hour with PM is
+            // sent as "12".
             if (AMPM_dropdown.SelectedIndex == 1)       /// Convert PM to military time 24 hour, needed for the device.
             {
                 int.TryParse(strHour, out hour_int);
-                hour_int += 12;
+                if (hour_int < 12)
+                    hour_int += 12;
                 strHour = hour_int.ToString();
+            }
+            else if (int.TryParse(strHour, out hour_int) && hour_int == 12)
+            {
+                strHour = "0";
             }
 
             parentForm.sendSetCommand(RT50_parsefield.PF_SET_TIME_SECOND, second_b.Text);

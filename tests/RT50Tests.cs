@@ -258,6 +258,24 @@ namespace DrasaNex.Tests
         }
 
         [Fact]
+        public void TwelveOClockIsNoonWithPmAndMidnightWithAm()
+        {
+            Run((port, rt50) =>
+            {
+                frmRT50_time_menu time = Ui.Dialog<frmRT50_time_menu>(rt50, "timeToolStripMenuItem_Click");
+                foreach (Tuple<int, string, string> c in new[] { Tuple.Create(1, "12", "PM"), Tuple.Create(0, "0", "AM") })
+                {
+                    Ui.Field<TextBox>(time, "hour_b").Text = "12";
+                    Ui.Field<TextBox>(time, "minute_b").Text = "30";
+                    Ui.Field<ComboBox>(time, "AMPM_dropdown").SelectedIndex = c.Item1;
+                    Ui.Field<Button>(time, "set_time_btn").PerformClick();
+                    Assert.Equal("$got,125," + c.Item2, port.Device.Handle("$get,125"));
+                    Assert.EndsWith(c.Item3, Ui.Text(time, "Current_Time"));
+                }
+            });
+        }
+
+        [Fact]
         public void R16_LimitOneIsWritten()
         {
             Run((port, rt50) =>
