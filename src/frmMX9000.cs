@@ -932,11 +932,11 @@ namespace DrasaNex
 
                     serialPort.Open();
                     comStatus.Text = serialPort.PortName + " Open";
+                    unlockButtons();
                     closeButton.Enabled = true;
                     openButton.Enabled = false;
                     refreshButton.Enabled = false;
                     offlineButton.Enabled = false;
-                    unlockButtons();
                     // The flag is set before the thread starts so its loop does not exit on the
                     // first check.
                     serialReaderEnabled = true;
@@ -995,11 +995,11 @@ namespace DrasaNex
             comStatus.Text = serialPort.PortName + " Closed";
             currentStatusLabel.Text = "Disconnected";
             updateSettingsStatus(StatusType.DISCONNECTED);
+            lockButtons();
             openButton.Enabled = true;
             refreshButton.Enabled = true;
             closeButton.Enabled = false;
             offlineButton.Enabled = true;
-            lockButtons();
         }
 
         private void offlineButton_Click(object sender, EventArgs e)
@@ -1010,18 +1010,18 @@ namespace DrasaNex
                 comStatus.Text = "Offline Mode";
                 // Offline mode unlocks the editing controls without a port; sends then do nothing,
                 // because SendString checks IsOpen.
+                unlockButtons();
                 openButton.Enabled = refreshButton.Enabled = comList.Enabled = closeButton.Enabled = false;
 
-                unlockButtons();
             }
             else
             {
                 offlineButton.Text = "Offline";
                 fillcombox();
                 comStatus.Text = "No COM Port Open";
+                lockButtons();
                 comList.Enabled = openButton.Enabled = refreshButton.Enabled = true;
                 closeButton.Enabled = false;
-                lockButtons();
             }
         }
 
