@@ -826,8 +826,7 @@ namespace DrasaNex
             if (serialPort.IsOpen)
             {
                 refreshForm();
-                pollingTimer.Enabled = true;
-                global_polling_enabled = true;
+                resume_polling();
 
                 // Set last so the TextChanged handlers do not mark the Set buttons yellow while
                 // refreshForm is loading values.

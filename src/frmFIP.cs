@@ -522,8 +522,7 @@ namespace DrasaNex
             if (serialPort.IsOpen)
             {
                 refreshForm();
-                pollingTimer.Enabled = true;
-                global_polling_enabled = true;
+                resume_polling();
             }
         }
 

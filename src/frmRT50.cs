@@ -1480,8 +1480,7 @@ namespace DrasaNex
             if (serialPort.IsOpen)
             {
                 refreshForm();
-                pollingTimer.Enabled = true;
-                global_polling_enabled = true;
+                resume_polling();
             }
         }
         /// <summary>
