@@ -243,8 +243,46 @@ namespace DrasaNex.Tests
                 password.Text = "62135";
                 Ui.Field<Button>(login, "btnLogin").PerformClick();
                 Assert.True(mx.suenbld);
-                Assert.True(Ui.Dialog<frmMXSuperUser>(mx).Visible);
+                frmMXSuperUser su = Ui.Dialog<frmMXSuperUser>(mx);
+                Assert.True(Ui.WaitFor(() => Ui.Text(su, "serialNumber") == port.Device.Value(1)));
+                Assert.Equal(new[] { "S", "2", "1.000" }, new[] { "modelNumber", "optionBoard", "pollingInterval" }.Select(n => Ui.Text(su, n)));
+                Assert.True(Ui.Field<CheckBox>(su, "analogActive").Checked);
+                Ui.Field<ComboBox>(su, "modelNumber").SelectedIndex = 2;
+                Ui.Field<ComboBox>(su, "optionBoard").SelectedIndex = 1;
+                Ui.Field<NumericUpDown>(su, "pollingInterval").Value = 2.5m;
+                Ui.Field<Button>(su, "setButton").PerformClick();
+                Assert.Equal(new[] { "2", "1" }, new[] { 2, 3 }.Select(port.Device.Value));
+                Assert.Equal(2500, mx.pollingTimer.Interval);
+                Assert.Equal("MX9-D4-1X", Ui.Text(mx, "modelNumberKey"));
             });
+        }
+
+        [Fact]
+        public void ConnectionButtonsFollowOpenCloseAndOffline()
+        {
+            using (SimPort port = new SimPort("mx9000"))
+            {
+                Ui.Run(() =>
+                {
+                    frmMain main = new frmMain();
+                    main.Show();
+                    Button launch = Ui.Field<Button>(main, "mx9000Button");
+                    launch.PerformClick();
+                    frmMX9000 mx = Application.OpenForms.OfType<frmMX9000>().Single();
+                    Func<string, bool> enabled = name => Ui.Field<Button>(mx, name).Enabled;
+                    port.OpenIn(mx);
+                    Assert.False(enabled("offlineButton") || enabled("refreshButton"));
+                    Ui.Field<Button>(mx, "closeButton").PerformClick();
+                    Assert.True(enabled("offlineButton") && enabled("refreshButton"));
+
+                    launch.PerformClick();
+                    mx = Application.OpenForms.OfType<frmMX9000>().Single(f => f != mx);
+                    Ui.Field<Button>(mx, "offlineButton").PerformClick();
+                    Assert.False(enabled("closeButton") || enabled("refreshButton"));
+                    Ui.Field<Button>(mx, "offlineButton").PerformClick();
+                    Assert.True(enabled("refreshButton"));
+                });
+            }
         }
 
         [Fact]

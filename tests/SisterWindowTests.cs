@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DrasaNex.Tests
+{
+    /// <summary>Rules the Cerberus, RT50 and FIP windows share, each checked in all three.</summary>
+    public class SisterWindowTests
+    {
+        /// <summary>Opens the family's window from the launcher and connects it to the device.</summary>
+        static void Run(string family, Action<SimPort, Form> test)
+        {
+            using (SimPort port = new SimPort(family))
+            {
+                Ui.Run(() =>
+                {
+                    frmMain main = new frmMain();
+                    main.Show();
+                    Ui.Field<Button>(main, family + "Button").PerformClick();
+                    Form window = Application.OpenForms.Cast<Form>().Single(f => f != main);
+                    port.OpenIn(window);
+                    Assert.True(Ui.WaitFor(() => Ui.Text(window, "SNtextBox") == port.Device.Value(4)));
+                    test(port, window);
+                });
+            }
+        }
+
+        [Theory]
+        [InlineData("cerberus", "-3", "50")]
+        [InlineData("rt50", "30", "-5")]
+        [InlineData("fip", "-3", "50")]
+        public void RefusedLinearizerRowLeavesTheTableAsItWas(string family, string frequency, string kFactor)
+        {
+            Run(family, (port, window) =>
+            {
+                port.Device.Table[0, 0] = "10";
+                port.Device.Table[0, 1] = "20";
+                Form lin = Ui.Dialog<Form>(window, "linearizerTableToolStripMenuItem_Click");
+                Assert.True(port.WaitForCommand("$getLT,9"));
+                DataGridView grid = Ui.Field<DataGridView>(lin, "lintable");
+                Func<string> table = () => string.Join(";", grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.Value));
+                string before = table();
+                Ui.AnswerAddRow(frequency, kFactor);
+                Ui.AnswerMessageBox("OK");
+                Ui.Field<Button>(lin, "AddRow_btn").PerformClick();
+                Assert.Equal(before, table());
+            });
+        }
+
+        [Theory]
+        [InlineData("cerberus")]
+        [InlineData("rt50")]
+        [InlineData("fip")]
+        public void ReopenedAfterPauseOffersPauseWhilePolling(string family)
+        {
+            Run(family, (port, window) =>
+            {
+                Ui.Click(window, "pausePollingToolStripMenuItem_Click");
+                Ui.Field<Button>(window, "closeButton").PerformClick();
+                port.OpenIn(window);
+                Assert.Equal("Pause Polling", Ui.Text(window, "pausePollingToolStripMenuItem"));
+                int before = port.Device.Received.Count;
+                Assert.True(Ui.WaitFor(() => port.Device.Received.Count > before + 3));
+            });
+        }
+    }
+}
