@@ -1012,7 +1012,6 @@ namespace DrasaNex
                 // because SendString checks IsOpen.
                 unlockButtons();
                 openButton.Enabled = refreshButton.Enabled = comList.Enabled = closeButton.Enabled = false;
-
             }
             else
             {
