@@ -1019,7 +1019,7 @@ namespace DrasaNex
                 fillcombox();
                 comStatus.Text = "No COM Port Open";
                 lockButtons();
-                comList.Enabled = openButton.Enabled = refreshButton.Enabled = true;
+                comList.Enabled = openButton.Enabled = refreshButton.Enabled = offlineButton.Enabled = true;
                 closeButton.Enabled = false;
             }
         }

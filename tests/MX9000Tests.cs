@@ -280,7 +280,7 @@ namespace DrasaNex.Tests
                     Ui.Field<Button>(mx, "offlineButton").PerformClick();
                     Assert.False(enabled("closeButton") || enabled("refreshButton"));
                     Ui.Field<Button>(mx, "offlineButton").PerformClick();
-                    Assert.True(enabled("refreshButton"));
+                    Assert.True(enabled("refreshButton") && enabled("offlineButton"));
                 });
             }
         }
