@@ -129,8 +129,9 @@ namespace DrasaNex
             if (this.isLogOpen)
             {
                 AppendToLog("=~=~=~=~=~=~=~=~=~=~=~= FenleTec Toolkit Log Ended:    " + DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + " =~=~=~=~=~=~=~=~=~=~=~=", false);
-                log.Close();
-                log.Dispose();
+                // A failed end-marker write has already dropped the writer.
+                log?.Close();
+                log?.Dispose();
                 this.isLogOpen = false;
             }
         }
@@ -140,8 +141,9 @@ namespace DrasaNex
             if (this.isLogOpen)
             {
                 if (endMarker) AppendToLog("=~=~=~=~=~=~=~=~=~=~=~= FenleTec Toolkit Log Ended:    " + DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + " =~=~=~=~=~=~=~=~=~=~=~=", false);
-                log.Close();
-                log.Dispose();
+                // A failed end-marker write has already dropped the writer.
+                log?.Close();
+                log?.Dispose();
                 this.isLogOpen = false;
             }
         }

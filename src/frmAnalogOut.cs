@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -94,11 +95,12 @@ namespace DrasaNex
             {
                 // Each get command leaves its reply in a fixed slot of getData; slots 101 to 122
                 // belong to the analog fields and must match the address sent just before.
-                if (Int32.TryParse( parentForm.getData[101], out analogOutput))
+                if (Int32.TryParse( parentForm.getData[101], out analogOutput) &&
+                    analogOutput >= 0 && analogOutput < outputTypeSelector.Items.Count)
                 {
                     // Setting SelectedIndex raises SelectedIndexChanged, which already reads the
-                    // values once; the calls below repeat that read. A reply outside the list's
-                    // range throws here.
+                    // values once; the calls below repeat that read. A reply outside the list
+                    // built for the model is treated like a failed read.
                     outputTypeSelector.SelectedIndex = analogOutput;
                     type = (AnalogOutputLogic.AnalogOutputType) analogOutput;
                 }
@@ -123,7 +125,7 @@ namespace DrasaNex
                     {
                         if( parentForm.sendGetCommand( MX9000GetAddress.FixedMaOutput ))
                         {
-                            if (Decimal.TryParse(parentForm.getData[102], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[102], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
@@ -137,28 +139,28 @@ namespace DrasaNex
                             // Max rate goes to input1 and min rate to input2, matching the label
                             // order in AnalogOutputLogic, although their reply slots run the other
                             // way.
-                            if (Decimal.TryParse(parentForm.getData[105], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[105], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand( MX9000GetAddress.MinFlowRate))
                         {
-                            if (Decimal.TryParse(parentForm.getData[103], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[103], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                  input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand( MX9000GetAddress.MaxFlowrateMaOutput))
                         {
-                            if (Decimal.TryParse(parentForm.getData[106], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[106], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput))
                         {
-                            if (Decimal.TryParse(parentForm.getData[104], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[104], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input4.Value = analogValue;
                             }
@@ -170,21 +172,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps))
                         {
-                            if (Decimal.TryParse(parentForm.getData[111], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[111], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[112], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[112], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[113], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[113], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -196,21 +198,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps))
                         {
-                            if (Decimal.TryParse(parentForm.getData[117], out analogValue	))
+                            if (Decimal.TryParse(parentForm.getData[117], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[118], out analogValue	))
+                            if (Decimal.TryParse(parentForm.getData[118], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[119], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[119], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -222,28 +224,28 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[109], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[109], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[107], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[107], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[110], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[110], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[108], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[108], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input4.Value = analogValue;
                             }
@@ -255,21 +257,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[114], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[114], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[115], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[115], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[116], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[116], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -281,21 +283,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[120], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[120], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[121], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[121], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[122], out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[122], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -323,8 +325,9 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Returns false only for a type with no case here, such as AnalogDisable, yet the mode is
-        /// still written below. The set commands' own results are not checked.
+        /// Returns false only for a type with no case here; AnalogDisable has no values and returns
+        /// true. The mode is written below either way. The set commands' own results are not
+        /// checked.
         /// </summary>
         private bool setAnalogOutputType( AnalogOutputLogic.AnalogOutputType type )
         {
@@ -390,6 +393,11 @@ namespace DrasaNex
                         parentForm.sendSetCommand(MX9000SetAddress.GrandTotalMilliAmps2, input1.Value);
                         parentForm.sendSetCommand(MX9000SetAddress.MaxTotal_AnalogGrandTotal2,input2.Value);
                         parentForm.sendSetCommand(MX9000SetAddress.MaxTotalMa_AnalogGrandTotal2,input3.Value);
+                        break;
+                    }
+                 case AnalogOutputLogic.AnalogOutputType.AnalogDisable:
+                    {
+                        retVal = true;
                         break;
                     }
 

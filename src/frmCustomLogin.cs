@@ -29,8 +29,9 @@ namespace DrasaNex
         }
         void btnLogin_Click(object sender, EventArgs e)
         {
-            // A wrong entry does nothing, and the dialog stays open.
-            if (password.Text == "62135")
+            // A wrong entry does nothing, and the dialog stays open. The passcode is the
+            // application setting SuperuserPasscode, kept in the program's configuration file.
+            if (password.Text == Properties.Settings.Default.SuperuserPasscode)
             {
                 // The flag is set before the parent handler runs, so that handler sees superuser
                 // mode as enabled.

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -22,7 +23,7 @@ namespace DrasaNex
             // stays empty.
             if (parentForm.sendGetCommand(MX9000GetAddress.CustomRateUnitValue))
             {
-                if (Double.TryParse(parentForm.getData[38], out DoubleVal))
+                if (Double.TryParse(parentForm.getData[38], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     ratePerGallonValue.Text = DoubleVal.ToString();
                 }
@@ -42,7 +43,7 @@ namespace DrasaNex
             // double rather than as typed, so input such as "1.50" is sent as "1.5".
             if (Double.TryParse(ratePerGallonValue.Text, out tmp))
             {
-                parentForm.sendSetCommand(MX9000SetAddress.CustomRateUnitValue, tmp.ToString()); 
+                parentForm.sendSetCommand(MX9000SetAddress.CustomRateUnitValue, tmp.ToString(CultureInfo.InvariantCulture)); 
                 ratePerGallonValue.BackColor = System.Drawing.Color.Empty;
             }
             else

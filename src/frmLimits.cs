@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -203,7 +204,7 @@ namespace DrasaNex
 						// A reply that does not parse turns the field red and keeps the designer
 						// default of 1.0. A reply that parses but is too large is skipped with no
 						// mark.
-						if(decimal.TryParse(parentForm.getData[56], out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[56], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -216,7 +217,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1RateValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[52], out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[52], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -227,7 +228,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1Margin))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[53], out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[53], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE)
 								Limit1_Num2.Value = limitOneValue;
 						}
@@ -240,7 +241,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1TotalValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[54], out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[54], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -253,7 +254,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1GrandTotalValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[55], out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[55], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -303,7 +304,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2CycleVolumeTypeOutput))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[63], out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[63], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -316,7 +317,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2RateValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[59], out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[59], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -327,7 +328,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2Margin))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[60], out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[60], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE)
 								Limit2_Num2.Value = limitTwoValue;
 						}
@@ -340,7 +341,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2TotalValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[61], out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[61], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -353,7 +354,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2GrandTotalValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[62], out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[62], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE)
 								Limit2_Num1.Value = limitTwoValue;
 						}

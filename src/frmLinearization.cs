@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -57,6 +58,7 @@ namespace DrasaNex
         /// </summary>
         public void updateCheckbox()
         {
+            bool stateRead = false;
             if (parentForm.sendGetCommand(MX9000GetAddress.LinearizerActive))
             {
                 // The response slot is read only after the get command reports success. Otherwise
@@ -71,18 +73,28 @@ namespace DrasaNex
                     if (respInt == 1)
                     {
                         enableLinTable.Checked = true;
+                        stateRead = true;
                     }
                     else if(respInt == 0)
                     {
                         enableLinTable.Checked = false;
+                        stateRead = true;
                     }
                 }
             }
 
             // Called directly because assigning Checked its current value raises no
             // CheckedChanged. This way the form layout and the device state are always set, even
-            // when the box does not change.
-            enableLinTable_CheckedChanged(this, new EventArgs());
+            // when the box does not change. A state that could not be read is not written back:
+            // the form is only laid out as disabled.
+            if (stateRead)
+            {
+                enableLinTable_CheckedChanged(this, new EventArgs());
+            }
+            else
+            {
+                disableForm();
+            }
         }
 
         /// <summary>
@@ -141,7 +153,7 @@ namespace DrasaNex
             // indices past the last row, since the index box allows up to 40.
             if (entry < lin_table.GetLength(0) && index < lin_table.GetLength(1))
             {
-                if (decimal.TryParse(lin_table[entry, index], out value) == false)
+                if (decimal.TryParse(lin_table[entry, index], NumberStyles.Number, CultureInfo.InvariantCulture, out value) == false)
                 {
                     MessageBox.Show("Unexpected value in field.\nIf this message continues, something went really wrong.", "Error");
                 }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Timers;
 using System.Collections;
 using System.Text;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -85,6 +86,8 @@ namespace DrasaNex
 
             loggingTimer = new System.Timers.Timer();
             loggingTimer.Enabled = false;
+            // Ticks run on this window's thread, like the polling timer's.
+            loggingTimer.SynchronizingObject = this;
             loggingTimer.Elapsed += loggingTimer_Tick;
             loggingTimer.AutoReset = true;
             loggingTimer.Interval = 500;
@@ -211,7 +214,8 @@ namespace DrasaNex
         /// <summary>
         /// Runs on the background thread started in openButton_Click and polls the port every
         /// millisecond while serialReaderEnabled is true. Any exception, such as the port closing
-        /// mid-read, is swallowed so the loop keeps running until the flag is cleared.
+        /// mid-read or a line that fails to print or parse, is swallowed and the line read so far
+        /// dropped, so the loop keeps running until the flag is cleared.
         /// </summary>
         private void SerialReader()
         {
@@ -239,15 +243,9 @@ namespace DrasaNex
                             if (c == '\n')
                             {
                                 String s = message.ToString();
-                                // Strips every ANSI escape sequence by cutting a fixed 8
-                                // characters from its ESC byte, so sequences of any other length
-                                // leave residue or swallow text; each pass removes the first ESC,
-                                // and the loop stops only when no "ESC[" remains.
-                                while (s.Contains("\x1B["))
-                                {
-                                    // remove all escape sequences as we don't use them
-                                    s = s.Remove(s.IndexOf('\x1B'), 8);
-                                }
+                                // Strips every ANSI escape sequence, ESC [ then its parameters
+                                // up to the final letter, whatever its length; we don't use them.
+                                s = Regex.Replace(s, "\x1B\\[[0-?]*[ -/]*[@-~]", "");
                                 // Invoke blocks this thread until the UI thread has run each
                                 // delegate, so a line is printed to the terminal and then parsed
                                 // before the next line is assembled.
@@ -263,7 +261,7 @@ namespace DrasaNex
                 }
                 catch
                 {
-
+                    message = new StringBuilder();
                 }
 
                 System.Threading.Thread.Sleep(1);
@@ -291,9 +289,12 @@ namespace DrasaNex
 
                     // The log row and header are rebuilt from the raw fields before
                     // updateFeildsFromPollingData rewrites fields 10-13 in place into display
-                    // strings.
-                    generateLogString(System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss"), fields);
-                    generateHeaderString(fields);
+                    // strings; a line with the wrong field count leaves both as they were.
+                    if (fields.Length == 23)
+                    {
+                        generateLogString(System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss"), fields);
+                        generateHeaderString(fields);
+                    }
 
                     if (!updateFeildsFromPollingData(fields))
                     {
@@ -422,7 +423,7 @@ namespace DrasaNex
 
         public bool sendSetCommand(MX9000SetAddress addr, decimal value)
         {
-            return sendSetCommand(addr, value.ToString());
+            return sendSetCommand(addr, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public bool sendSetCommand(MX9000SetAddress addr, int value)
@@ -520,13 +521,13 @@ namespace DrasaNex
         }
         
         /// <summary>
-        /// Joins a rate-unit and a time-base name, for example (1, 2) gives "lt/hour". An index at
-        /// or past the end of its table shows "Err" for that half.
+        /// Joins a rate-unit and a time-base name, for example (1, 2) gives "lt/hour". An index
+        /// outside its table, such as -1 for no selection, shows "Err" for that half.
         /// </summary>
         public String getRateString(int rateUnit, int timeBase)
         {
-            string rateUnitString = rateUnit < RateUnitStrings.Length ? RateUnitStrings[rateUnit] : "Err";
-            string timeBaseString = timeBase < TimeBaseStrings.Length ? TimeBaseStrings[timeBase] : "Err";
+            string rateUnitString = rateUnit >= 0 && rateUnit < RateUnitStrings.Length ? RateUnitStrings[rateUnit] : "Err";
+            string timeBaseString = timeBase >= 0 && timeBase < TimeBaseStrings.Length ? TimeBaseStrings[timeBase] : "Err";
             return String.Format("{0}/{1}", rateUnitString, timeBaseString);
         }
 
@@ -571,8 +572,8 @@ namespace DrasaNex
                 
                 // Fields 10-13 are overwritten with display text here, so later code must use the
                 // parsed ints, not these fields, as indexes.
-                values[12] = rateConTime < TimeBaseStrings.Length ? TimeBaseStrings[rateConTime] : "Err";
-                values[13] = rateConTimeB < TimeBaseStrings.Length ? TimeBaseStrings[rateConTimeB] : "Err";
+                values[12] = rateConTime >= 0 && rateConTime < TimeBaseStrings.Length ? TimeBaseStrings[rateConTime] : "Err";
+                values[13] = rateConTimeB >= 0 && rateConTimeB < TimeBaseStrings.Length ? TimeBaseStrings[rateConTimeB] : "Err";
                 values[10] = getRateString(rateVol, rateConTime);
                 values[11] = getRateString(rateVolB, rateConTimeB);
 
@@ -628,12 +629,19 @@ namespace DrasaNex
 
                     if (updateADispVars)
                     {
-                        gateANum.Value = Convert.ToDecimal(values[8]);
+                        gateANum.Value = Convert.ToDecimal(values[8], CultureInfo.InvariantCulture);
                         kFactorAValue.Text = values[6];
                         unitsACombo.Text = values[14];
-                        // TimeBaseA is assigned without a range check, unlike TimeBaseB below; the
-                        // time-base combos hold 4 items.
-                        TimeBaseA.SelectedIndex = rateConTime;
+                        // The time-base combos hold 4 items; an index past them shows "Err", as
+                        // for TimeBaseB below.
+                        if (rateConTime < TimeBaseA.Items.Count)
+                        {
+                            TimeBaseA.SelectedIndex = rateConTime;
+                        }
+                        else
+                        {
+                            TimeBaseA.Text = "Err";
+                        }
                         // Rate-unit labels depend on the time base, so they are rebuilt before the
                         // rate-unit selection is restored.
                         updateRateFields(RateUnitsA, rateConTime);
@@ -650,7 +658,7 @@ namespace DrasaNex
                         rateScalingASet.BackColor = System.Drawing.Color.Empty;
                         rateScalingASet.UseVisualStyleBackColor = true;
                     }
-                    else if (gateANum.Value != Convert.ToDecimal(values[8]) ||
+                    else if (gateANum.Value != Convert.ToDecimal(values[8], CultureInfo.InvariantCulture) ||
                             kFactorAValue.Text != values[6] ||
                             unitsACombo.Text != values[14] ||
                             TimeBaseA.SelectedIndex != rateConTime ||
@@ -667,7 +675,7 @@ namespace DrasaNex
 
                     if (updateBDispVars)
                     {
-                        gateBNum.Value = Convert.ToDecimal(values[9]);
+                        gateBNum.Value = Convert.ToDecimal(values[9], CultureInfo.InvariantCulture);
                         kFactorBValue.Text = values[7];
                         unitsBCombo.Text = values[15];
                         if (rateConTimeB < TimeBaseB.Items.Count)
@@ -692,7 +700,7 @@ namespace DrasaNex
                         rateScalingBSet.BackColor = System.Drawing.Color.Empty;
                         rateScalingBSet.UseVisualStyleBackColor = true;
                     }
-                    else if (gateBNum.Value != Convert.ToDecimal(values[9]) ||
+                    else if (gateBNum.Value != Convert.ToDecimal(values[9], CultureInfo.InvariantCulture) ||
                             kFactorBValue.Text != values[7] ||
                             unitsBCombo.Text != values[15] ||
                             TimeBaseB.SelectedIndex != rateConTimeB ||
@@ -1041,6 +1049,13 @@ namespace DrasaNex
                 }
             }
 
+            // Logging ends with the window: its timer stops and the log file is closed.
+            loggingTimer.Enabled = false;
+            if (mxLogger != null && mxLogger.isOpen)
+            {
+                mxLogger.Close(false);
+            }
+
             serialReaderEnabled = false;
             if (serialPort.IsOpen)
             {
@@ -1160,8 +1175,18 @@ namespace DrasaNex
             }
         }
 
+        /// <summary>
+        /// The timer is held while the poll runs, so a tick cannot start inside another one's
+        /// wait; it runs on only while the log is still open. A tick queued before the timer
+        /// stopped does nothing.
+        /// </summary>
         private void loggingTimer_Tick(object sender, System.EventArgs e)
         {
+            if (!loggingTimer.Enabled)
+            {
+                return;
+            }
+            loggingTimer.Enabled = false;
             if (display_values())
             {
                 currentStatusLabel.Text = "OK";
@@ -1175,6 +1200,7 @@ namespace DrasaNex
             {
                 mxLogger.AppendToCSVLog(logString, false);
             }
+            loggingTimer.Enabled = mxLogger.isOpen;
         }
 
         private void serialPortToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1355,9 +1381,9 @@ namespace DrasaNex
             currentStatusLabel.Text = "Setting Rate/Scaling A Settings... ";
 
             decimal result;
-            if (decimal.TryParse(kFactorAValue.Text, out result))
+            if (decimal.TryParse(kFactorAValue.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out result))
             {
-                if (sendSetCommand(MX9000SetAddress.kFactorRate, result.ToString()))
+                if (sendSetCommand(MX9000SetAddress.kFactorRate, result.ToString(CultureInfo.InvariantCulture)))
                 {
                     currentStatusLabel.Text = "Set kFactorRate A";
                 }
@@ -1432,9 +1458,9 @@ namespace DrasaNex
             currentStatusLabel.Text = "Setting Rate/Scaling B Settings... ";
 
             decimal result;
-            if (decimal.TryParse(kFactorBValue.Text, out result))
+            if (decimal.TryParse(kFactorBValue.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out result))
             {
-                if (sendSetCommand(MX9000SetAddress.kFactorRate2, result.ToString()))
+                if (sendSetCommand(MX9000SetAddress.kFactorRate2, result.ToString(CultureInfo.InvariantCulture)))
                 {
                     currentStatusLabel.Text = "Set kFactorRate B";
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Globalization;
 
 namespace DrasaNex
 {
@@ -62,36 +63,36 @@ namespace DrasaNex
             decimal tempVal;
             if (parentForm.sendGetCommand(MX9000GetAddress.TargetNumber))
             {
-                if (decimal.TryParse(parentForm.getData[64], out tempVal)) targetNumber.Value = tempVal;
+                if (decimal.TryParse(parentForm.getData[64], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) targetNumber.Value = tempVal;
             }
             switch (ratioType.SelectedIndex)
             {
                 case 0:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[65], out tempVal)) idealRatio.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[65], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) idealRatio.Value = tempVal;
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[66], out tempVal)) warningPrecent.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[66], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) warningPrecent.Value = tempVal;
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[67], out tempVal)) alarmPrecent.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[67], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) alarmPrecent.Value = tempVal;
                     }
                     break;
                 case 1:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[68], out tempVal)) idealRatio.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[68], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) idealRatio.Value = tempVal;
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[69], out tempVal)) warningPrecent.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[69], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) warningPrecent.Value = tempVal;
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[70], out tempVal)) alarmPrecent.Value = tempVal;
+                        if (decimal.TryParse(parentForm.getData[70], NumberStyles.Number, CultureInfo.InvariantCulture, out tempVal)) alarmPrecent.Value = tempVal;
                     }
                     break;
                 default:

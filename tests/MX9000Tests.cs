@@ -102,6 +102,29 @@ namespace DrasaNex.Tests
             });
         }
 
+
+        [Fact]
+        public void CommaLocaleStillSendsAndReadsPointDecimals()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            Run((port, mx) =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    port.Device.MxTable[0][1] = "1.5";
+                    Ui.Field<TextBox>(mx, "kFactorAValue").Text = "123.5";
+                    Ui.Field<NumericUpDown>(mx, "gateANum").Value = 2.5m;
+                    Ui.Field<Button>(mx, "rateScalingASet").PerformClick();
+                    Assert.Equal(new[] { "123.5", "2.5" }, new[] { 17, 21 }.Select(port.Device.Value));
+                    Ui.Click(mx, "linearziationToolStripMenuItem_Click");
+                    frmLinearization lin = Ui.Dialog<frmLinearization>(mx);
+                    Assert.Equal(1.5m, Ui.Field<NumericUpDown>(lin, "kFactor").Value);
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = saved; }
+            });
+        }
+
         [Fact]
         public void X5_DisplaySettingsAreSentOneBasedAndReloaded()
         {
@@ -139,6 +162,27 @@ namespace DrasaNex.Tests
             Assert.All(lines.Skip(1), row => Assert.Equal(lines[0].Split(',').Length, row.Split(',').Length));
         }
 
+
+        [Fact]
+        public void ClosingTheWindowEndsLogging()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "mxlog" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Run((port, mx) =>
+            {
+                Ui.Field<TextBox>(mx, "loggingPath").Text = folder;
+                Ui.Field<NumericUpDown>(mx, "loggingIntervalVal").Value = 1;
+                Ui.Field<Button>(mx, "logStartStopBtn").PerformClick();
+                Ui.Pump(1200);
+                mx.Close();
+                string log = Directory.GetFiles(folder).Single();
+                int rows = File.ReadAllLines(log).Length;
+                Ui.Pump(2500);
+                Assert.False(mx.loggingTimer.Enabled);
+                Assert.Equal(rows, File.ReadAllLines(log).Length);
+            });
+        }
+
         [Fact]
         public void X7_LimitsDialogWritesTheRateLimit()
         {
@@ -170,6 +214,24 @@ namespace DrasaNex.Tests
                 Assert.Equal("12", port.Device.Value(102));
                 Assert.Equal("0", port.Device.Value(101));
                 Assert.Equal("Fixed", Ui.Text(mx, "analogOutputType"));
+            });
+        }
+
+
+        [Fact]
+        public void AnalogModeOutsideTheModelsListOpensWithNoSelection()
+        {
+            Run((port, mx) =>
+            {
+                port.Device.Store[101] = "5";
+                int reads = port.Device.Received.Count(c => c == "GET 101");
+                Ui.Field<Button>(mx, "configAnalogOutBtn").PerformClick();
+                frmAnalogOut analog = Ui.Dialog<frmAnalogOut>(mx);
+                ComboBox selector = Ui.Field<ComboBox>(analog, "outputTypeSelector");
+                Assert.True(Ui.WaitFor(() => port.Device.Received.Count(c => c == "GET 101") > reads));
+                Ui.Pump(300);
+                Assert.Equal(4, selector.Items.Count);
+                Assert.Equal(-1, selector.SelectedIndex);
             });
         }
 
@@ -212,6 +274,22 @@ namespace DrasaNex.Tests
             });
         }
 
+
+        [Fact]
+        public void UnreadLinearizationStateIsNotWrittenBack()
+        {
+            Run((port, mx) =>
+            {
+                port.Device.Store[160] = "2";
+                Ui.Click(mx, "linearziationToolStripMenuItem_Click");
+                frmLinearization lin = Ui.Dialog<frmLinearization>(mx);
+                Assert.False(Ui.Field<CheckBox>(lin, "enableLinTable").Checked);
+                Assert.False(Ui.Field<GroupBox>(lin, "gbEditTableValues").Enabled);
+                Assert.DoesNotContain(port.Device.Received, c => c.StartsWith("SET 160"));
+                Assert.Equal("2", port.Device.Value(160));
+            });
+        }
+
         [Fact]
         public void X11_CustomUnitsSetsTheRatePerGallon()
         {
@@ -231,6 +309,10 @@ namespace DrasaNex.Tests
         {
             Run((port, mx) =>
             {
+                // The passcode is a setting of the program's configuration file, which the test
+                // host does not load, so the test gives it the shipped value.
+                object settings = typeof(frmMain).Assembly.GetType("DrasaNex.Properties.Settings").GetProperty("Default").GetValue(null, null);
+                settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, "62135", new object[] { "SuperuserPasscode" });
                 mx.superuserSettingsToolStripMenuItem_Click(mx, EventArgs.Empty);
                 frmCustomLogin login = null;
                 Assert.True(Ui.WaitFor(() => (login = Application.OpenForms.OfType<frmCustomLogin>().FirstOrDefault()) != null));

@@ -24,5 +24,13 @@ namespace DrasaNex.Properties {
                 this["AutoInstallUpdatesAfterDownload"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string SuperuserPasscode {
+            get {
+                return ((string)(this["SuperuserPasscode"]));
+            }
+        }
     }
 }
