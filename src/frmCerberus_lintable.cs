@@ -5,6 +5,7 @@ namespace DrasaNex
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public partial class frmCerberus_lintable : Form
@@ -186,10 +187,10 @@ namespace DrasaNex
             //Shift entries down
             for (int i = num_entries; i >= insert_index; i--)
             {
-                //a full table is not shifted
+                //the last row of a full table has nowhere to go and is dropped
                 if (i >= (LIN_TABLE_SIZE - 1))
                 {
-                    break;
+                    continue;
                 }
                 LinTableData[i + 1].frequency = LinTableData[i].frequency;
                 LinTableData[i + 1].kFactor = LinTableData[i].kFactor;
@@ -376,8 +377,9 @@ namespace DrasaNex
                         }
                         continue;
                     }
-                    string freq = row.Cells[1].Value.ToString();
-                    string kFactor = row.Cells[2].Value.ToString();
+                    // The device reads a point as the decimal separator, whatever the PC's locale.
+                    string freq = freqValue.ToString(CultureInfo.InvariantCulture);
+                    string kFactor = kFactorValue.ToString(CultureInfo.InvariantCulture);
                     this.parentForm.updateSettingsStatus(frmCerberus.StatusType.SAVING);
                     if (this.parentForm.sendSetLTCommand(i, freq, kFactor))
                     {
@@ -444,9 +446,9 @@ namespace DrasaNex
                     }
                 }
             }
-            // num_entries is 0 both when the table is empty and when one row is filled, so Set is
-            // also disabled with a single entry left.
-            if (num_entries < 1)
+            // num_entries is 0 both when the table is empty and when one row is filled; Set is
+            // disabled only when no row is left.
+            if (num_entries < 1 && LinTableData[0].kFactor <= 0)
             {
                 this.setlintablebtn.Enabled = false;
                 this.setlintablebtn.BackColor = System.Drawing.Color.Empty;
@@ -558,6 +560,7 @@ namespace DrasaNex
                 }
 
             }
+            prompt.Dispose();
         }
     }
 }

@@ -186,7 +186,7 @@ namespace DrasaNex
             for (int n = lastValid_index; n >= newValid_index; n--)
             {
                 // When the table is full, the value in the last row is dropped instead of shifted.
-                if (n >= (LIN_TABLE_SIZE-1)) break;      //Discard
+                if (n >= (LIN_TABLE_SIZE-1)) continue;   //Discard
 
                 LinTableData[n + 1].frequency = LinTableData[n].frequency;
                 LinTableData[n + 1].kFactor = LinTableData[n].kFactor;

@@ -183,9 +183,9 @@ namespace DrasaNex
                     // overwritten. Copying top down would repeat one row through the whole range.
                     for (int row = last_filled_row; row >= insert_target_row; row--)
                     {
-                        if ((row+1) >= LIN_TABLE_SIZE) // overflow protection
+                        if ((row+1) >= LIN_TABLE_SIZE) // overflow protection: the last row is dropped
                         {
-                            break;
+                            continue;
                         }
                         else
                         {

@@ -52,6 +52,30 @@ namespace DrasaNex.Tests
         [InlineData("cerberus")]
         [InlineData("rt50")]
         [InlineData("fip")]
+        public void RowAddedToAFullLinearizerTableDropsOnlyTheLastRow(string family)
+        {
+            Run(family, (port, window) =>
+            {
+                for (int row = 0; row < 10; row++)
+                {
+                    port.Device.Table[row, 0] = (10 * (row + 1)).ToString();
+                    port.Device.Table[row, 1] = "50";
+                }
+                Form lin = Ui.Dialog<Form>(window, "linearizerTableToolStripMenuItem_Click");
+                Assert.True(port.WaitForCommand("$getLT,9"));
+                DataGridView grid = Ui.Field<DataGridView>(lin, "lintable");
+                Assert.True(Ui.WaitFor(() => grid.Rows[9].Cells[1].Value.ToString().StartsWith("100")));
+                Ui.AnswerAddRow("15", "60");
+                Ui.Field<Button>(lin, "AddRow_btn").PerformClick();
+                string[] frequencies = grid.Rows.Cast<DataGridViewRow>().Select(r => decimal.Parse(r.Cells[1].Value.ToString()).ToString("0.#")).ToArray();
+                Assert.Equal(new[] { "10", "15", "20", "30", "40", "50", "60", "70", "80", "90" }, frequencies);
+            });
+        }
+
+        [Theory]
+        [InlineData("cerberus")]
+        [InlineData("rt50")]
+        [InlineData("fip")]
         public void ReopenedAfterPauseOffersPauseWhilePolling(string family)
         {
             Run(family, (port, window) =>
