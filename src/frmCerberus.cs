@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.IO.Ports;
 using System.Text;
@@ -85,10 +86,13 @@ namespace DrasaNex
         /// </summary>
         private void set_form_for_cerberus_variant()
         {
-            sendGetCommand(Cerberus_parsefield.PF_CERBERUS_VARIANT);
-            // int.Parse throws if the get failed and the cached value is null or not a number;
-            // nothing in this method catches that.
-            cerberus_variant = (cerberus_Variant_t)int.Parse(getParam(Cerberus_parsefield.PF_CERBERUS_VARIANT));
+            // If the get fails or the reply is not a number, the variant keeps its earlier value.
+            int variant;
+            if (sendGetCommand(Cerberus_parsefield.PF_CERBERUS_VARIANT) &&
+                int.TryParse(getParam(Cerberus_parsefield.PF_CERBERUS_VARIANT), out variant))
+            {
+                cerberus_variant = (cerberus_Variant_t)variant;
+            }
 
 
             switch (cerberus_variant)
@@ -391,7 +395,7 @@ namespace DrasaNex
 
         public bool sendSetCommand(Cerberus_parsefield addr, decimal value)
         {
-            return sendSetCommand(addr, value.ToString());
+            return sendSetCommand(addr, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public bool sendSetCommand(Cerberus_parsefield addr, int value)
@@ -623,12 +627,10 @@ namespace DrasaNex
                         if (readByte == '\n')
                         {
                             String returnString = inputBuffer.ToString();
-                            // Each escape sequence is assumed to be exactly 8 characters long from
-                            // the ESC byte; a shorter sequence near the end of the line makes
-                            // Remove throw, and the catch below then drops the whole buffered
-                            // line.
-                            while (returnString.Contains("\x1b["))
-                                returnString = returnString.Remove(returnString.IndexOf('\x1b'), 8);
+                            // Each escape sequence, ESC [ then its parameters up to the final
+                            // letter, is removed whatever its length. If printing or parsing the
+                            // line throws, the catch below drops the whole buffered line.
+                            returnString = Regex.Replace(returnString, "\x1B\\[[0-?]*[ -/]*[@-~]", "");
                             // Invoke blocks this thread until the UI thread runs the delegate, so
                             // a UI thread stuck outside a message pump stalls reading as well.
                             this.Invoke(new StringDelegate(terminal_print), returnString);
@@ -642,6 +644,7 @@ namespace DrasaNex
                 }
                 catch
                 {
+                    inputBuffer = new StringBuilder();
                 }
                 // The 1 ms sleep keeps the poll loop from spinning a core while the port is idle.
                 Thread.Sleep(1);
@@ -653,7 +656,7 @@ namespace DrasaNex
         /// Cerberus_parsefield. A slot is null until the device has answered a get for it, so
         /// getParam can return null.
         /// </summary>
-        String[] getData = new String[0xFF];
+        String[] getData = new String[0x100];
 
         Regex recieveGetPattern;
         Regex recieveGetLTPattern; //linearizer
@@ -678,9 +681,8 @@ namespace DrasaNex
                         Int32 tmpField;
                         if (int.TryParse(recieveGetMatch.Groups[1].Value, out tmpField))
                         {
-                            // getData has 255 slots (0 to 254), so a field number of 255 passes
-                            // this check but writes past the end; the exception is thrown inside
-                            // the Invoke and reaches the reader thread's catch.
+                            // getData has 256 slots, one for each field number this check lets
+                            // through.
                             if (tmpField < 256 && tmpField >= 0)
                             {
                                 String tmpVal = recieveGetMatch.Groups[2].Value.Replace("\r", "");
@@ -723,8 +725,8 @@ namespace DrasaNex
                     Int32 iTemp;
                     decimal dFreq, dKFac;
                     if (int.TryParse(temp[1], out iTemp) &&
-                        decimal.TryParse(temp[2], out dFreq) &&
-                        decimal.TryParse(temp[3], out dKFac))
+                        decimal.TryParse(temp[2], NumberStyles.Number, CultureInfo.InvariantCulture, out dFreq) &&
+                        decimal.TryParse(temp[3], NumberStyles.Number, CultureInfo.InvariantCulture, out dKFac))
                     {
                         // Store them in the interface, which knows which values need to be checked.
                         if (Cerberus_lintable != null && Cerberus_lintable.addTableEntry(iTemp, dFreq, dKFac))
@@ -740,8 +742,8 @@ namespace DrasaNex
                     }
                     else
                     {
-                        // corrupted string? poorly formed?
-                        curCommand = SerialCommand.NONE;
+                        // corrupted string? poorly formed? Nothing was stored, so the get fails.
+                        curCommand = SerialCommand.ABORT;
                     }
                 }
             }
@@ -1083,12 +1085,12 @@ namespace DrasaNex
                 {
                     // decimal.Parse throws on a null or malformed cached value, so one bad field
                     // skips every update after it in this block.
-                    kFactor = decimal.Parse(getParam(Cerberus_parsefield.PF_KFACTOR_PULSES_PER_GAL));
-                    channelAOutput.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_VALUE_CHANNEL0)).ToString("N2");
-                    channelBOutput.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_VALUE_CHANNEL1)).ToString("N2");
-                    TotalBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_VOLUME_TOTAL)).ToString("N2");
-                    GrandTotalBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_VOLUME_GRAND_TOTAL)).ToString("N2");
-                    FlowRateBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS)).ToString("N2");
+                    kFactor = decimal.Parse(getParam(Cerberus_parsefield.PF_KFACTOR_PULSES_PER_GAL), CultureInfo.InvariantCulture);
+                    channelAOutput.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_VALUE_CHANNEL0), CultureInfo.InvariantCulture).ToString("N2");
+                    channelBOutput.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_VALUE_CHANNEL1), CultureInfo.InvariantCulture).ToString("N2");
+                    TotalBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_VOLUME_TOTAL), CultureInfo.InvariantCulture).ToString("N2");
+                    GrandTotalBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_VOLUME_GRAND_TOTAL), CultureInfo.InvariantCulture).ToString("N2");
+                    FlowRateBox.Text = decimal.Parse(getParam(Cerberus_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS), CultureInfo.InvariantCulture).ToString("N2");
                     // The unit fields set here feed FlowRateUnitsString, so the rate label keeps
                     // up with unit changes made on the device or in another window.
                     current_time_base = (time_base)int.Parse(getParam(Cerberus_parsefield.PF_TIMEBASE_RATE_UNITS));//don't remove. 
@@ -1129,11 +1131,12 @@ namespace DrasaNex
 
         /// <summary>
         /// Compares with the cached device value, so the update made by updateFilterSensitivity
-        /// does not send the value back. int.Parse throws if the filter field has never been read.
+        /// does not send the value back. A filter field never read counts as a change.
         /// </summary>
         private void digitalFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (digitalFilter.SelectedIndex != int.Parse(getParam(Cerberus_parsefield.PF_FILTER_SENSITIVITY)))
+            int filter;
+            if (!int.TryParse(getParam(Cerberus_parsefield.PF_FILTER_SENSITIVITY), out filter) || digitalFilter.SelectedIndex != filter)
             {
                 lockButtons();
                 currentStatusLabel.Text = "Setting filter sensitivity...";
@@ -1436,7 +1439,7 @@ namespace DrasaNex
             {
                 // decimal.Parse throws on a malformed reply, unlike the TryParse used by the other
                 // update methods.
-                kFactor = decimal.Parse(getParam(Cerberus_parsefield.PF_KFACTOR_PULSES_PER_GAL));
+                kFactor = decimal.Parse(getParam(Cerberus_parsefield.PF_KFACTOR_PULSES_PER_GAL), CultureInfo.InvariantCulture);
                 kFactorInput.Text = kFactor.ToString("N4");
             }
         }
@@ -1619,7 +1622,7 @@ namespace DrasaNex
             scalingtxt.BackColor = Color.Empty;
             if (sendGetCommand(Cerberus_parsefield.PF_MAX_FLOW_RATE_VAL))
             {
-                maxFlow = decimal.Parse(getParam(Cerberus_parsefield.PF_MAX_FLOW_RATE_VAL));
+                maxFlow = decimal.Parse(getParam(Cerberus_parsefield.PF_MAX_FLOW_RATE_VAL), CultureInfo.InvariantCulture);
                 maxFlowRate.Text = (maxFlow).ToString("N4");
                 maxFlowRate.ReadOnly = false;
             }
@@ -1682,11 +1685,12 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// int.Parse throws if the output type has never been read into the cache.
+        /// An output type never read into the cache counts as a change.
         /// </summary>
         private void output0Type_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (output0Type.SelectedIndex != int.Parse(getParam(Cerberus_parsefield.PF_CHANNEL0_OUTPUT_TYPE)))
+            int outputType;
+            if (!int.TryParse(getParam(Cerberus_parsefield.PF_CHANNEL0_OUTPUT_TYPE), out outputType) || output0Type.SelectedIndex != outputType)
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel0Set.BackColor = Color.Yellow;
@@ -1726,7 +1730,7 @@ namespace DrasaNex
             }
             decimal tmp_forced_out;
             if (sendGetCommand(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL0)
-             && decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL0), out tmp_forced_out))
+             && decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL0), NumberStyles.Number, CultureInfo.InvariantCulture, out tmp_forced_out))
             {
                 if (tmp_forced_out < 0)
                     forcedOutput0.Checked = false;
@@ -1831,7 +1835,7 @@ namespace DrasaNex
 
             decimal tmp_forced_out;
             if (sendGetCommand(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1)
-            && decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1), out tmp_forced_out))
+            && decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1), NumberStyles.Number, CultureInfo.InvariantCulture, out tmp_forced_out))
             {
                 if (tmp_forced_out < 0)
                     forcedOutput1.Checked = false;
@@ -1885,24 +1889,24 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Minimizing pauses polling and remembers whether it was running; restoring resumes only
-        /// if it was.
+        /// Minimizing pauses polling and remembers whether it was running; restoring, to normal or
+        /// maximized, resumes only if it was, and only once.
         /// </summary>
         private void frmCerberus_Resize(object sender, EventArgs e)
         {
             switch (this.WindowState)
             {
                 case FormWindowState.Normal:
+                case FormWindowState.Maximized:
                     if (minimized_polling_state)
                     {
+                        minimized_polling_state = false;
                         resume_polling();
                     }
                     break;
                 case FormWindowState.Minimized:
                     minimized_polling_state = global_polling_enabled;
                     pause_polling();
-                    break;
-                case FormWindowState.Maximized:
                     break;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DrasaNex
@@ -164,6 +165,7 @@ namespace DrasaNex
                     {
                         channelCalibration.Text = "Vout Channel Calibration - High";
                         next_state = calibration_states.SET_HIGH_CHANNELA;
+                        return_state = next_state;
                     }
                     break;
 
@@ -222,11 +224,14 @@ namespace DrasaNex
                     break;
 
                 case calibration_states.HIGH_CHANNELB:
+                    // Cleared as for channel A, so the low reading is not taken as the high one.
+                    enteredReadout.Text = " ";
                     getValue = parentForm.getOutputFromScale_Calibration(channel1OutputType, 1);
                     getValue = (getValue == decimal.Zero) ? decimal.One : getValue;
                     if (parentForm.sendSetCommand(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1, getValue))
                     {
                         next_state = calibration_states.SET_HIGH_CHANNELB;
+                        return_state = next_state;
                         channelCalibration.Text = "Iout Channel Calibration - High";
                     }
                     break;
@@ -324,7 +329,7 @@ namespace DrasaNex
                 returnString = parentForm.getParam(Cerberus_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
             }
 
-            if (decimal.TryParse(returnString, out readout))
+            if (decimal.TryParse(returnString, NumberStyles.Number, CultureInfo.InvariantCulture, out readout))
             {
                 channelReadout.Text = readout.ToString("N3");
             }

@@ -84,19 +84,24 @@ namespace DrasaNex
                         fail_count++; label2.Text += "\r\nSerial number FAIL";
                     }                  
                 }
+                else
+                {
+                    fail_count++; label2.Text += "\r\nSerial number FAIL";
+                }
             }
 
             if (continue_test)
             {
                 if (DisableBluetooth_CheckBox.Checked)
                 {
-                    if (parentForm.sendSetCommand(Cerberus_parsefield.PF_BT_FACTORY_DISABLE, 1))
+                    if (!parentForm.sendSetCommand(Cerberus_parsefield.PF_BT_FACTORY_DISABLE, 1))
                     {
+                        fail_count++; label2.Text += "\r\nBluetooth disable FAIL";
                     }
                 }
-                else
+                else if (!parentForm.sendSetCommand(Cerberus_parsefield.PF_BT_FACTORY_DISABLE, 0))
                 {
-                    parentForm.sendSetCommand(Cerberus_parsefield.PF_BT_FACTORY_DISABLE, 0);
+                    fail_count++; label2.Text += "\r\nBluetooth enable FAIL";
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -46,11 +47,15 @@ namespace DrasaNex
 
         private void set_form_for_cerberus_variant()
         {
-            // Check to see which Cerberus variant we have.
-            parentForm.sendGetCommand(Cerberus_parsefield.PF_CERBERUS_VARIANT);
-            // Int32.Parse throws if the reply is not a whole number. The field is static, so every
-            // instance of this form shares the last variant read.
-            cerberus_variant = (cerberus_Variant_t)Int32.Parse(parentForm.getParam(Cerberus_parsefield.PF_CERBERUS_VARIANT));
+            // Check to see which Cerberus variant we have. A failed get or a reply that is not a
+            // whole number keeps the last variant read; the field is static, so every instance of
+            // this form shares it.
+            int variant;
+            if (parentForm.sendGetCommand(Cerberus_parsefield.PF_CERBERUS_VARIANT) &&
+                Int32.TryParse(parentForm.getParam(Cerberus_parsefield.PF_CERBERUS_VARIANT), out variant))
+            {
+                cerberus_variant = (cerberus_Variant_t)variant;
+            }
             switch (cerberus_variant)
             {
                 case cerberus_Variant_t.CERBERUS_DUALOUT_NO_MODUBS:
@@ -155,7 +160,7 @@ namespace DrasaNex
 
             if (parentForm.sendGetCommand(Cerberus_parsefield.PF_LIM1_THRESHOLD) &&
                 decimal.TryParse(parentForm.getParam(Cerberus_parsefield.PF_LIM1_THRESHOLD),
-                out value))
+                NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 // "N3" formats with three decimals and the culture's group separator, so 1234.5
                 // becomes "1,234.500" under en-US.
@@ -164,7 +169,7 @@ namespace DrasaNex
 
             if (parentForm.sendGetCommand(Cerberus_parsefield.PF_LIM1_RATE_PERCENT_BOUND) &&
                 decimal.TryParse(parentForm.getParam(Cerberus_parsefield.PF_LIM1_RATE_PERCENT_BOUND),
-                out value))
+                NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 Limit1PercentBound_f.Text = value.ToString("N3");
             }
@@ -194,14 +199,14 @@ namespace DrasaNex
 
             if (parentForm.sendGetCommand(Cerberus_parsefield.PF_LIM2_THRESHOLD) &&
                 decimal.TryParse(parentForm.getParam(Cerberus_parsefield.PF_LIM2_THRESHOLD),
-                out value))
+                NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 Limit2Threshold_f.Text = value.ToString("N3");
             }
 
             if (parentForm.sendGetCommand(Cerberus_parsefield.PF_LIM2_RATE_PERCENT_BOUND) &&
                 decimal.TryParse(parentForm.getParam(Cerberus_parsefield.PF_LIM2_RATE_PERCENT_BOUND),
-                out value))
+                NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 Limit2PercentBound_f.Text = value.ToString("N3");
             }

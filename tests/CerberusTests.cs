@@ -101,6 +101,21 @@ namespace DrasaNex.Tests
             });
         }
 
+
+        [Fact]
+        public void OfflineFilterAndOutputTypeChoicesDoNotThrow()
+        {
+            Ui.Run(() =>
+            {
+                frmCerberus cerberus = new frmCerberus(null);
+                cerberus.Show();
+                Ui.Field<Button>(cerberus, "offlineButton").PerformClick();
+                Ui.Field<ComboBox>(cerberus, "digitalFilter").SelectedIndex = 2;
+                Ui.Field<ComboBox>(cerberus, "output0Type").SelectedIndex = 1;
+                Assert.Equal(System.Drawing.Color.Yellow, Ui.Field<Button>(cerberus, "channel0Set").BackColor);
+            });
+        }
+
         [Fact]
         public void C6_RateUnitsAreSetAndShown()
         {
@@ -201,6 +216,26 @@ namespace DrasaNex.Tests
                 next.PerformClick();
                 Assert.Equal(new[] { "4.98", "0", "-1", "0" }, new[] { 140, 144, 41, 145 }.Select(port.Device.Value));
                 Assert.Empty(cerberus.FormList);
+            });
+        }
+
+
+        [Fact]
+        public void IoutCalibrationWaitsForANewHighReading()
+        {
+            Run((port, cerberus) =>
+            {
+                frmCerberus_calibration cal = Ui.Dialog<frmCerberus_calibration>(cerberus, "calibrationToolStripMenuItem_Click");
+                Ui.Field<RadioButton>(cal, "channelB").Checked = true;
+                Button next = Ui.Field<Button>(cal, "nextButton");
+                next.PerformClick();
+                next.PerformClick();
+                Ui.Field<TextBox>(cal, "enteredReadout").Text = "4.1";
+                next.PerformClick();
+                Assert.Equal("4.1", port.Device.Value(143));
+                Ui.AnswerMessageBox("OK");
+                next.PerformClick();
+                Assert.DoesNotContain(port.Device.Received, c => c.StartsWith("$set,142,"));
             });
         }
 
@@ -305,6 +340,26 @@ namespace DrasaNex.Tests
             });
         }
 
+
+        [Fact]
+        public void FactoryTestFailsWhenTheDeviceRefusesASet()
+        {
+            Run((port, cerberus) =>
+            {
+                Ui.Click(cerberus, "factoryOptionsToolStripMenuItem_Click");
+                frmCerberus_factoryTest factory = cerberus.FormList.OfType<frmCerberus_factoryTest>().Single();
+                Button test = Ui.Field<Button>(factory, "test_button");
+                port.Device.Refused = 4;
+                test.PerformClick();
+                Assert.Contains("Serial number FAIL", Ui.Text(factory, "label2"));
+                Assert.EndsWith("Device test result: FAIL", Ui.Text(factory, "label2"));
+                port.Device.Refused = 214;
+                test.PerformClick();
+                Assert.Contains("Bluetooth enable FAIL", Ui.Text(factory, "label2"));
+                Assert.EndsWith("Device test result: FAIL", Ui.Text(factory, "label2"));
+            });
+        }
+
         [Fact]
         public void SingleBoardVariantHidesOutputsAndTheirMenus()
         {
@@ -331,6 +386,17 @@ namespace DrasaNex.Tests
                 Ui.Field<Button>(limits, "Output1Setbtn").PerformClick();
                 Assert.Equal("4", port.Device.Value(32));
             }, variant: "1");
+        }
+
+
+        [Fact]
+        public void UnreadableVariantKeepsTheWindowAndLimitsOpen()
+        {
+            Run((port, cerberus) =>
+            {
+                Ui.Dialog<frmCerberus_limits>(cerberus, "limitsToolStripMenuItem_Click_1");
+                Assert.True(port.WaitForCommand("$get,182"));
+            }, variant: "none");
         }
 
         [Fact]

@@ -30,6 +30,8 @@ namespace DrasaNex.Stubs
         public readonly List<string[]> MxTable = new List<string[]>();
         /// <summary>While set, commands are received but not answered, as by a device that hangs.</summary>
         public volatile bool Silent;
+        /// <summary>"$" families: a $set of this address is neither stored nor answered, as by a device that refuses it.</summary>
+        public volatile int Refused = -1;
 
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         // Per gallon, in the order of volume_base: pulses (k-factor), oz, gal, bbl, cc, m^3, mL, L.
@@ -185,7 +187,7 @@ namespace DrasaNex.Stubs
                         return "$got," + address + "," + Get(address);
                     return null;
                 case "$set":
-                    if (parts.Length >= 3 && int.TryParse(parts[1], out address))
+                    if (parts.Length >= 3 && int.TryParse(parts[1], out address) && address != Refused)
                     {
                         Set(address, string.Join(",", parts.Skip(2)));
                         return "$sot," + address;
