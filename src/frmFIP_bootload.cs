@@ -9,8 +9,8 @@ namespace DrasaNex
     {
         /// <summary>
         /// The image is read as 16 pages of 2048 bytes from file offset 0x3000, so the file must
-        /// hold at least 0x3000 + 32768 = 45056 bytes. A shorter file makes the page copy throw
-        /// IndexOutOfRangeException.
+        /// hold at least 0x3000 + 32768 = 45056 bytes. A shorter file is refused before the device
+        /// is reset.
         /// </summary>
         public const uint FLASH_NUMBER_OF_PAGES = 16;
         public const uint FLASH_PAGE_SIZE = 2048;
@@ -56,7 +56,7 @@ namespace DrasaNex
         private void startButton_Click(object sender, EventArgs e)
         {
             UInt32 error_count = 0;
-            if (File.Exists(firmwareFile.Text))
+            if (File.Exists(firmwareFile.Text) && new FileInfo(firmwareFile.Text).Length >= 0x3000 + FLASH_PAGE_SIZE * FLASH_NUMBER_OF_PAGES)
             {
                 Status_Text.Text = "Device updating...";
                 this.startButton.Enabled = false;
@@ -92,6 +92,7 @@ namespace DrasaNex
                 byte[] fw_page = new byte[FLASH_PAGE_SIZE];
                 UInt32 crc;
                 Int32 pageswitheverything = 0;
+                UInt32 pages_sent = 0;
 
                 // First pass: count the pages that are not entirely 0xFF. This count is only the
                 // denominator for the progress bar.
@@ -204,6 +205,7 @@ namespace DrasaNex
                         if (parentForm.sendsetFWCommand(fw_page) == true)
                         {
                             i = i + 1;
+                            pages_sent = pages_sent + 1;
                         }
                         else
                         {
@@ -220,10 +222,9 @@ namespace DrasaNex
                     }
 
                     // update the progress bar.
-                    int percentage = (int)(((double)(i) / (double)(pageswitheverything)) * 100);
+                    // The share of non-empty pages sent, the pages the first pass counted.
+                    int percentage = (int)(((double)(pages_sent) / (double)(pageswitheverything)) * 100);
 
-                    // i counts empty pages too, so the ratio can pass 100. For example, with 10
-                    // non-empty pages out of 16, i = 12 gives 120, which is clamped to 100.
                     if (percentage <= 100)
                     {
                         progressBar.Value = percentage;
@@ -249,6 +250,9 @@ namespace DrasaNex
                     memory_verify = parentForm.getParam(FIP_parsefield.PF_BOOTLOADER_MEMORY_VERIFY);
                     if (!memory_verify.Contains("true"))
                     {
+                        // Start is enabled again, so the upgrade can be retried.
+                        Status_Text.Text = "Device Update Failed";
+                        this.startButton.Enabled = true;
                         MessageBox.Show("Memory verify didn't take...");
                         return;
                     }

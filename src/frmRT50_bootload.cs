@@ -87,8 +87,9 @@ namespace DrasaNex
         {
             uint errorCount = 0;
 
-            // Check file name for valid and firmware
-            if (!File.Exists(firmwareFile.Text))
+            // Check file name for valid and firmware; the image must reach the end of the last
+            // page before the device is reset into its bootloader.
+            if (!File.Exists(firmwareFile.Text) || new FileInfo(firmwareFile.Text).Length < 0x3000 + FLASH_PAGE_SIZE * FLASH_NUMBER_OF_PAGES)
             {
                 Status_Text.Text = "Please select a valid binary file to continue";
                 MessageBox.Show("Please select a valid binary file to continue", "File not valid", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -134,6 +135,7 @@ namespace DrasaNex
             byte[] fileBufferSplit = new byte[FLASH_PAGE_SIZE];
 
             int NonBlankPages = 0;
+            uint pagesSent = 0;
 
             // First pass only counts non-blank pages so the progress bar has a denominator; no
             // data is sent here.
@@ -141,8 +143,8 @@ namespace DrasaNex
             {
                 bool blank = true;
                 // Page N starts at 0x3000 + 128*N in the image, e.g. page 2 reads bytes
-                // 0x3100..0x317F; the image must cover 0x3000 + 1440*128 = 0x30000 bytes or the
-                // copy below throws.
+                // 0x3100..0x317F; the image covers 0x3000 + 1440*128 = 0x30000 bytes, as checked
+                // above.
                 memoryPosition = 0x3000 + (FLASH_PAGE_SIZE * pageErased);
 
                 for (int i = 0; i < FLASH_PAGE_SIZE; i++)
@@ -235,6 +237,7 @@ namespace DrasaNex
                     {
                         // Only a successful data send advances to the next page.
                         pageErased++;
+                        pagesSent++;
                     }
 
                     Thread.Sleep(10); // Give the signal time to wear off
@@ -245,9 +248,10 @@ namespace DrasaNex
                 }
 
                 // Update progress bar, must be between 0 and 100
-                int value = (int)((pageErased / (double)NonBlankPages) * 100);
+                // The share of non-blank pages sent, the same pages the first pass counted.
+                int value = (int)((pagesSent / (double)NonBlankPages) * 100);
 
-                // Clamps to the bar's top since the ratio above can exceed 100.
+                // Clamps to the bar's top.
                 if (value <= 100)
                 {
                     progressBar.Value = value;
@@ -271,9 +275,11 @@ namespace DrasaNex
                 string res = parentForm.getParam(RT50_parsefield.PF_BOOTLOADER_MEMORY_VERIFY);
 
                 // Any reply containing "true" counts as a pass; on failure the form stays open
-                // with the start button disabled.
+                // with the start button enabled again, so the upgrade can be retried.
                 if (!res.Contains("true"))
                 {
+                    Status_Text.Text = "Device Update Failed";
+                    startButton.Enabled = true;
                     MessageBox.Show("Memory verify didn't take...");
                     return;
                 }
