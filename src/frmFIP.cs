@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -188,7 +189,7 @@ namespace DrasaNex
 
         public bool sendSetCommand(FIP_parsefield addr, decimal value)
         {
-            return sendSetCommand(addr, value.ToString());
+            return sendSetCommand(addr, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public bool sendSetCommand(FIP_parsefield addr, int value)
@@ -369,8 +370,7 @@ namespace DrasaNex
                         if (readByte == '\n')
                         {
                             String returnString = inputBuffer.ToString();
-                            while (returnString.Contains("\x1b["))
-                                returnString = returnString.Remove(returnString.IndexOf('\x1b'), 8);
+                            returnString = Regex.Replace(returnString, "\x1B\\[[0-?]*[ -/]*[@-~]", "");
                             this.Invoke(new StringDelegate(terminal_print), returnString);
                             this.Invoke(new StringDelegate(StringParser), returnString);
                             inputBuffer = new StringBuilder();
@@ -379,6 +379,7 @@ namespace DrasaNex
                 }
                 catch
                 {
+                    inputBuffer = new StringBuilder();
                 }
                 Thread.Sleep(1);
             }
@@ -429,8 +430,8 @@ namespace DrasaNex
                     Int32 iTemp;
                     decimal dFreq, dKFac;
                     if (int.TryParse(temp[1], out iTemp) &&
-                        decimal.TryParse(temp[2], out dFreq) &&
-                        decimal.TryParse(temp[3], out dKFac))
+                        decimal.TryParse(temp[2], NumberStyles.Number, CultureInfo.InvariantCulture, out dFreq) &&
+                        decimal.TryParse(temp[3], NumberStyles.Number, CultureInfo.InvariantCulture, out dKFac))
                     {
                         // The open table window knows which values it accepts.
                         if (FIP_lintable != null && FIP_lintable.addTableEntry(iTemp, dFreq, dKFac))
@@ -687,8 +688,8 @@ namespace DrasaNex
             {
                 try
                 {
-                    FrequencyBox.Text = decimal.Parse(getParam(FIP_parsefield.PF_OUTPUT_FREQ_RAW)).ToString("N2");
-                    FlowRateBox.Text = decimal.Parse(getParam(FIP_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS)).ToString("N2");
+                    FrequencyBox.Text = decimal.Parse(getParam(FIP_parsefield.PF_OUTPUT_FREQ_RAW), CultureInfo.InvariantCulture).ToString("N2");
+                    FlowRateBox.Text = decimal.Parse(getParam(FIP_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS), CultureInfo.InvariantCulture).ToString("N2");
                     FlowRateLabel.Text = frmRT50.VolumeUnitsString((volume_base)int.Parse(getParam(FIP_parsefield.PF_VOLUMEBASE_UNITS)))
                         + "/" + frmRT50.TimeUnitsString((time_base)int.Parse(getParam(FIP_parsefield.PF_TIMEBASE_UNITS)));
                     currentStatusLabel.Text = "OK";

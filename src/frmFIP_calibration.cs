@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DrasaNex
@@ -144,14 +145,15 @@ namespace DrasaNex
                     }
                     break;
                 case calibration_states.HIGH_CHANNELA:
+                    // Cleared so the low reading cannot be submitted again as the high one.
+                    enteredReadout.Text = " ";
                     outputResult = parentForm.getOutputFromScale_Calibration(channel0OutputType, 1);
                     outputResult = outputResult == 0.0M ? 1.0M : outputResult; // Zero is not a valid value for Channel A, use 1V instead to protect against auto rezero
                     if (parentForm.sendSetCommand(FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL0, outputResult))
                     {
                         channelCalibration.Text = "Channel A Calibration - High";
-                        // retval is not set on this path, so a successful high step still returns
-                        // FAIL. The caller of nextButton_Click ignores the result.
                         next_state = calibration_states.SET_HIGH_CHANNELA;
+                        retval = next_state;
                     }
                     break;
                 case calibration_states.SET_HIGH_CHANNELA:
@@ -205,11 +207,14 @@ namespace DrasaNex
                     }
                     break;
                 case calibration_states.HIGH_CHANNELB:
+                    // Cleared so the low reading cannot be submitted again as the high one.
+                    enteredReadout.Text = " ";
                     outputResult = parentForm.getOutputFromScale_Calibration(channel1OutputType, 1);
                     outputResult = outputResult == 0.0M ? 1.0M : outputResult; // protect against no range output case
                     if (parentForm.sendSetCommand(FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1, outputResult))
                     {
                         next_state = calibration_states.SET_HIGH_CHANNELB;
+                        retval = next_state;
                         channelCalibration.Text = "Channel B Calibration - High";
                     }
                     break;
@@ -307,7 +312,7 @@ namespace DrasaNex
                 parentForm.sendGetCommand(FIP_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
                 realValueParam = parentForm.getParam(FIP_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
             }
-            if (decimal.TryParse(realValueParam, out result))
+            if (decimal.TryParse(realValueParam, NumberStyles.Number, CultureInfo.InvariantCulture, out result))
             {
                 // The value is shown with three decimals, so 2.5 displays as "2.500".
                 channelReadout.Text = result.ToString("N3");

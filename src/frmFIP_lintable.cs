@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -336,6 +337,8 @@ namespace DrasaNex
             clearRow.Enabled = false;
             AddRow_btn.Enabled = false;
 
+            // A row that could not be parsed leaves the ERROR status at the end.
+            bool rowFailed = false;
             //Send data....
             for (int n = 0; n < LIN_TABLE_SIZE; n++)
             {
@@ -351,8 +354,10 @@ namespace DrasaNex
 
                     if (kfactor_n > 0)
                     {
-                        freq = row.Cells[1].Value.ToString();
-                        kfactor = row.Cells[2].Value.ToString();
+                        // The device reads a point as the decimal separator, whatever the PC's
+                        // locale.
+                        freq = freq_n.ToString(CultureInfo.InvariantCulture);
+                        kfactor = kfactor_n.ToString(CultureInfo.InvariantCulture);
                         parentForm.updateSettingsStatus(frmFIP.StatusType.SAVING);
                         if (parentForm.sendSetLTCommand(n, freq, kfactor))
                         {
@@ -374,6 +379,7 @@ namespace DrasaNex
                 else
                 {
                     
+                    rowFailed = true;
                     parentForm.updateSettingsStatus(frmFIP.StatusType.ERROR);
                     parentForm.sendSetLTCommand(n, "-1", "-1");
                 }
@@ -393,7 +399,7 @@ namespace DrasaNex
             lintable.Visible = true;
 
 
-            parentForm.updateSettingsStatus(frmFIP.StatusType.OK);
+            parentForm.updateSettingsStatus(rowFailed ? frmFIP.StatusType.ERROR : frmFIP.StatusType.OK);
             readlintablebtn.Enabled = true;
             setlintablebtn.Enabled = true;
             AddRow_btn.Enabled = true;
@@ -430,8 +436,8 @@ namespace DrasaNex
                 }
             }
 
-            // With one valid row or none, sending the table is disabled.
-            if (lastValid_index < 1)//One row left or less
+            // With no valid row left, sending the table is disabled.
+            if (lastValid_index < 1 && LinTableData[0].kFactor <= 0)//No row left
             {
                 setlintablebtn.Enabled = false;
                 setlintablebtn.BackColor = System.Drawing.Color.Empty;
@@ -501,8 +507,11 @@ namespace DrasaNex
             prompt.AcceptButton = confirmation;
             prompt.CancelButton = cancel;
             DialogResult check_prompt = prompt.ShowDialog();
+            // The entries are read before the prompt and its controls are released.
+            string kfactorEntry = ppgTextBox.Text, freqEntry = freqPPGBox.Text;
+            prompt.Dispose();
             if (check_prompt != DialogResult.OK) return;
-            if (Decimal.TryParse(ppgTextBox.Text, out kfactor) && Decimal.TryParse(freqPPGBox.Text, out freqPPG))
+            if (Decimal.TryParse(kfactorEntry, out kfactor) && Decimal.TryParse(freqEntry, out freqPPG))
             {
                 if (freqPPG > 0 && kfactor > 0)
                 {
