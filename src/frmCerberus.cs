@@ -1704,7 +1704,12 @@ namespace DrasaNex
 
         private void forcedOutput0Val_TextChanged(object sender, EventArgs e)
         {
-            if (forcedOutput0Val.Text != getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL0))
+            // The box holds the device value formatted for display, so both are compared as
+            // numbers.
+            decimal shown, stored;
+            if (!(decimal.TryParse(forcedOutput0Val.Text, out shown) &&
+                  decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL0), NumberStyles.Number, CultureInfo.InvariantCulture, out stored) &&
+                  shown == stored))
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel0Set.BackColor = Color.Yellow;
@@ -1818,7 +1823,12 @@ namespace DrasaNex
 
         private void forcedOutput1Val_TextChanged(object sender, EventArgs e)
         {
-            if (forcedOutput1Val.Text != getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1))
+            // The box holds the device value formatted for display, so both are compared as
+            // numbers.
+            decimal shown, stored;
+            if (!(decimal.TryParse(forcedOutput1Val.Text, out shown) &&
+                  decimal.TryParse(getParam(Cerberus_parsefield.PF_FORCED_OUTPUT_CHANNEL1), NumberStyles.Number, CultureInfo.InvariantCulture, out stored) &&
+                  shown == stored))
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel1Set.BackColor = Color.Yellow;

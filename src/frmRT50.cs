@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -444,7 +445,7 @@ namespace DrasaNex
             }
             public override bool set_from_raw(string raw)
             {
-                return decimal.TryParse(raw, out value_decimal);
+                return decimal.TryParse(raw, NumberStyles.Number, CultureInfo.InvariantCulture, out value_decimal);
             }
             public override string get_string()
             {
@@ -485,7 +486,7 @@ namespace DrasaNex
             }
             public override bool set_from_raw(string raw)
             {
-                bool ret = decimal.TryParse(raw, out value_decimal);
+                bool ret = decimal.TryParse(raw, NumberStyles.Number, CultureInfo.InvariantCulture, out value_decimal);
                 // The conversion runs even when parsing fails, using 0, so the converted value
                 // becomes 0 rather than staying stale. It passes through double, so precision is
                 // limited to that of double.
@@ -539,7 +540,7 @@ namespace DrasaNex
         }
         public bool sendSetCommand(RT50_parsefield addr, decimal value)
         {
-            return sendSetCommand(addr, value.ToString());
+            return sendSetCommand(addr, value.ToString(CultureInfo.InvariantCulture));
         }
         public bool sendSetCommand(RT50_parsefield addr, int value)
         {
@@ -750,8 +751,8 @@ namespace DrasaNex
         /// <summary>
         /// Runs on its own background thread. It assembles bytes into lines ending in '\n' and
         /// forwards each complete line to the UI thread. It stops when serialReaderEnabled goes
-        /// false. Exceptions, such as reads from a port that was just closed, are swallowed so the
-        /// loop keeps going.
+        /// false. Exceptions, such as reads from a port that was just closed or a line that fails to
+        /// print or parse, are swallowed and the line read so far dropped, so the loop keeps going.
         /// </summary>
         private void SerialReader()
         {
@@ -773,8 +774,7 @@ namespace DrasaNex
                             if (magicInt == '\n')
                             {
                                 string s = builder.ToString();
-                                while (s.Contains("\u001B["))
-                                    s = s.Remove(s.IndexOf('\u001B'), 8);
+                                s = Regex.Replace(s, "\x1B\\[[0-?]*[ -/]*[@-~]", "");
                                 // Invoke is synchronous. The reader thread blocks until the UI
                                 // thread has printed and parsed the line, so lines are handled
                                 // strictly in arrival order.
@@ -787,7 +787,7 @@ namespace DrasaNex
                     }
 
                 }
-                catch { }
+                catch { builder = new StringBuilder(); }
                 //rendering of this form was really slowed on WIN10 systems, which required more CPU intensive graphics - we don't need to loop quickly here so a 1ms delay shouldn't affect RX
                 Thread.Sleep(1);
             }
@@ -844,8 +844,8 @@ namespace DrasaNex
                     decimal freq;
                     decimal kfac;
                     if (int.TryParse(split_arr[1],out index) &&
-                        decimal.TryParse(split_arr[2], out freq) &&
-                        decimal.TryParse(split_arr[3], out kfac))
+                        decimal.TryParse(split_arr[2], NumberStyles.Number, CultureInfo.InvariantCulture, out freq) &&
+                        decimal.TryParse(split_arr[3], NumberStyles.Number, CultureInfo.InvariantCulture, out kfac))
                     {
                         // The entry is accepted only if the linearizer window is open and takes
                         // it. Otherwise the command is aborted.
@@ -1124,7 +1124,7 @@ namespace DrasaNex
             if (sendGetCommand(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL))
             {
                 // Decimal.Parse throws if the reply holds no number.
-                kFactor = Decimal.Parse(getParam(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL));
+                kFactor = Decimal.Parse(getParam(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL), CultureInfo.InvariantCulture);
                 kFactorInput.Text = kFactor.ToString("N4");
             }
         }
@@ -1136,7 +1136,7 @@ namespace DrasaNex
             {
                 if (sendGetCommand(RT50_parsefield.PF_MAX_FLOW_RATE_VAL))
                 {
-                    maxFlow = Decimal.Parse(getParam(RT50_parsefield.PF_MAX_FLOW_RATE_VAL));
+                    maxFlow = Decimal.Parse(getParam(RT50_parsefield.PF_MAX_FLOW_RATE_VAL), CultureInfo.InvariantCulture);
                     maxFlowRate.Text = maxFlow.ToString("N3");
                     maxFlowRate.ReadOnly = false;
                 }
@@ -1212,7 +1212,7 @@ namespace DrasaNex
             decimal value;
             if (sendGetCommand(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0))
             {
-                if (decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0), out value))
+                if (decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                 {
                     // A negative forced value from the device means forcing is off. A value of 0
                     // or above is shown as the forced output.
@@ -1272,7 +1272,7 @@ namespace DrasaNex
             decimal value;
             if (sendGetCommand(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1))
             {
-                if (decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1), out value))
+                if (decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                 {
                     if (value < 0)
                         forcedOutput1.Checked = false;
@@ -1714,17 +1714,17 @@ namespace DrasaNex
                         displayValuesView.Items[0].SubItems[1].Text = flowRate.get_string();
                     // Decimal.Parse throws on a missing or malformed value. Every parse in this
                     // block jumps to the catch, and the remaining fields keep their old text.
-                    kFactor = Decimal.Parse(getParam(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL));
+                    kFactor = Decimal.Parse(getParam(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL), CultureInfo.InvariantCulture);
                     displayValuesView.Items[1].SubItems[1].Text = kFactor.ToString("N2");
                     if(variant!=0)
                     { 
-                        channelAOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL0)).ToString("N2");
-                        channelBOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL1)).ToString("N2");
+                        channelAOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL0), CultureInfo.InvariantCulture).ToString("N2");
+                        channelBOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL1), CultureInfo.InvariantCulture).ToString("N2");
 
                     }
-                    TotalBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_VOLUME_TOTAL)).ToString("N2");
-                    GrandTotalBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_VOLUME_GRAND_TOTAL)).ToString("N2");
-                    FlowRateBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS)).ToString("N2");
+                    TotalBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_VOLUME_TOTAL), CultureInfo.InvariantCulture).ToString("N2");
+                    GrandTotalBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_VOLUME_GRAND_TOTAL), CultureInfo.InvariantCulture).ToString("N2");
+                    FlowRateBox.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_FLOW_RATE_USER_UNITS), CultureInfo.InvariantCulture).ToString("N2");
 
                     // The base enums are cast straight from the device's integer codes. They must
                     // match the order of the flowUnits and timeBase list items.
@@ -1866,12 +1866,13 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Compares against the last filter value stored from the device. int.Parse throws if no
-        /// value has been read yet.
+        /// Compares against the last filter value stored from the device. A value never read
+        /// counts as a change.
         /// </summary>
         private void digitalFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (digitalFilter.SelectedIndex != int.Parse(getParam(RT50_parsefield.PF_FILTER_SENSITIVITY)))
+            int filter;
+            if (!int.TryParse(getParam(RT50_parsefield.PF_FILTER_SENSITIVITY), out filter) || digitalFilter.SelectedIndex != filter)
             {
                 lockButtons();
 
@@ -1913,7 +1914,8 @@ namespace DrasaNex
 
         private void output0Type_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (output0Type.SelectedIndex != int.Parse(getParam(RT50_parsefield.PF_CHANNEL0_OUTPUT_TYPE)))
+            int outputType;
+            if (!int.TryParse(getParam(RT50_parsefield.PF_CHANNEL0_OUTPUT_TYPE), out outputType) || output0Type.SelectedIndex != outputType)
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel0Set.BackColor = System.Drawing.Color.Yellow;
@@ -1927,7 +1929,12 @@ namespace DrasaNex
 
         private void forcedOutput0Val_TextChanged(object sender, EventArgs e)
         {
-            if (forcedOutput0Val.Text != getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0))
+            // The box holds the device value formatted for display, so both are compared as
+            // numbers.
+            decimal shown, stored;
+            if (!(decimal.TryParse(forcedOutput0Val.Text, out shown) &&
+                  decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0), NumberStyles.Number, CultureInfo.InvariantCulture, out stored) &&
+                  shown == stored))
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel0Set.BackColor = System.Drawing.Color.Yellow;
@@ -1963,7 +1970,12 @@ namespace DrasaNex
 
         private void forcedOutput1Val_TextChanged(object sender, EventArgs e)
         {
-            if (forcedOutput1Val.Text != getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1))
+            // The box holds the device value formatted for display, so both are compared as
+            // numbers.
+            decimal shown, stored;
+            if (!(decimal.TryParse(forcedOutput1Val.Text, out shown) &&
+                  decimal.TryParse(getParam(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1), NumberStyles.Number, CultureInfo.InvariantCulture, out stored) &&
+                  shown == stored))
             {
                 updateSettingsStatus(StatusType.CHANGES);
                 channel1Set.BackColor = System.Drawing.Color.Yellow;

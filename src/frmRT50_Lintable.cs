@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DrasaNex
@@ -386,9 +387,11 @@ namespace DrasaNex
                         string freq_str;
                         string kfactor_str;
 
-                            freq_str = linRow.Cells[1].Value.ToString();
+                            // The device reads a point as the decimal separator, whatever the
+                            // PC's locale.
+                            freq_str = freq.ToString(CultureInfo.InvariantCulture);
                        
-                            kfactor_str = linRow.Cells[2].Value.ToString();
+                            kfactor_str = kFactor.ToString(CultureInfo.InvariantCulture);
 
                         parentForm.updateSettingsStatus(frmRT50.StatusType.SAVING);
                         if (parentForm.sendSetLTCommand(row, freq_str, kfactor_str))
@@ -476,9 +479,9 @@ namespace DrasaNex
                 }
             }
 
-            // Both zero and one filled row give last_filled_row 0, so Set stays disabled unless at
-            // least two rows are filled.
-            if (last_filled_row < 1)
+            // Both zero and one filled row give last_filled_row 0; Set is disabled only when no
+            // row is filled.
+            if (last_filled_row < 1 && LinTableData[0].kFactor <= 0)
             {
                 setlintablebtn.Enabled = false;
                 setlintablebtn.BackColor = System.Drawing.Color.Empty;
@@ -592,6 +595,7 @@ namespace DrasaNex
                     MessageBox.Show("Row not added:\r\nValues must be valid numbers.");
                 }
             }
+            prompt.Dispose();
         }
     }
 }

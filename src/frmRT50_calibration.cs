@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DrasaNex
@@ -151,16 +152,16 @@ namespace DrasaNex
         break;
 
         case calibration_states.HIGH_CHANNELA:
+          // Cleared so the low reading cannot be submitted again as the high one.
+          this.enteredReadout.Text = " ";
           outputCode = this.parentForm.getOutputFromScale_Calibration(this.channel0OutputType, 1);
           //Handles the 0mA/0V case
           outputCode = outputCode == 0 ? 1 : outputCode;
           if (this.parentForm.sendSetCommand(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL0, outputCode))
           {
             this.channelCalibration.Text = "Vout Channel Calibration - High";
-            // ret_val stays FAIL here even when the command succeeds, unlike the low step which
-            // returns the new state; callers reading the return value see FAIL after a successful
-            // high step.
             this.next_state = calibration_states.SET_HIGH_CHANNELA;
+            ret_val = this.next_state;
 
           }
         break;
@@ -224,12 +225,15 @@ namespace DrasaNex
         break;
 
         case calibration_states.HIGH_CHANNELB:
+          // Cleared so the low reading cannot be submitted again as the high one.
+          this.enteredReadout.Text = " ";
           outputCode = this.parentForm.getOutputFromScale_Calibration(this.channel1OutputType, 1);
           //Handles the 0mA/0V case
           outputCode = outputCode == 0 ? 1 : outputCode;
           if (this.parentForm.sendSetCommand(RT50_parsefield.PF_FORCED_OUTPUT_CHANNEL1, outputCode))
           {
             this.next_state = calibration_states.SET_HIGH_CHANNELB;
+            ret_val = this.next_state;
             this.channelCalibration.Text = "Iout Channel Calibration - High";
           }
         break;
@@ -326,7 +330,7 @@ namespace DrasaNex
         this.parentForm.sendGetCommand(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
         resultString = this.parentForm.getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
       }
-      if (decimal.TryParse(resultString, out measuredValue))
+      if (decimal.TryParse(resultString, NumberStyles.Number, CultureInfo.InvariantCulture, out measuredValue))
       {
         // N3 shows three decimals, e.g. 4.0 is displayed as "4.000".
         this.channelReadout.Text = measuredValue.ToString("N3");

@@ -84,6 +84,10 @@ namespace DrasaNex
                         fail_count++; label2.Text += "\r\nSerial number FAIL";
                     }                  
                 }
+                else
+                {
+                    fail_count++; label2.Text += "\r\nSerial number FAIL";
+                }
             }
 
             if (fail_count == 0 && continue_test )

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DrasaNex
@@ -39,7 +40,7 @@ namespace DrasaNex
 		    decimal num_val;
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM1_EN)) 
 		    {
-			    if(Decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_EN), out num_val))
+			    if(Decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_EN), NumberStyles.Number, CultureInfo.InvariantCulture, out num_val))
 			    {
 				    // Any nonzero value, including fractions, counts as enabled.
 				    if (num_val == 0)
@@ -87,7 +88,7 @@ namespace DrasaNex
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM1_THRESHOLD)) 
 		    {
                 decimal value;
-                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_THRESHOLD), out value))
+                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_THRESHOLD), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
 			    {
                     // "N3" adds group separators and three decimals, so 1234.5 shows as
                     // "1,234.500" under en-US formatting. That matches the control's DecimalPlaces
@@ -99,7 +100,7 @@ namespace DrasaNex
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM1_RATE_PERCENT_BOUND)) 
 		    {
                 decimal value;
-                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_RATE_PERCENT_BOUND), out value))
+                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM1_RATE_PERCENT_BOUND), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
 			    {
                     // The control has two decimal places and a maximum of 50, so on validation the
                     // text is rounded and clamped to that range.
@@ -113,7 +114,7 @@ namespace DrasaNex
 		    decimal num_val;
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM2_EN)) 
 		    {
-			    if(Decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_EN), out num_val))
+			    if(Decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_EN), NumberStyles.Number, CultureInfo.InvariantCulture, out num_val))
 			    {
 				    if (num_val == 0)
 				    {
@@ -158,7 +159,7 @@ namespace DrasaNex
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM2_THRESHOLD)) 
 		    {
                 decimal value;
-                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_THRESHOLD), out value))
+                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_THRESHOLD), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
 			    {
                     Limit2Threshold_f.Text = value.ToString("N3");
 			    }
@@ -167,7 +168,7 @@ namespace DrasaNex
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_LIM2_RATE_PERCENT_BOUND)) 
 		    {
                 decimal value;
-                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_RATE_PERCENT_BOUND), out value))
+                if(decimal.TryParse(parentForm.getParam(RT50_parsefield.PF_LIM2_RATE_PERCENT_BOUND), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
 			    {
                     Limit2PercentBound_f.Text = value.ToString("N3");
 			    }

@@ -103,20 +103,6 @@ namespace DrasaNex.Tests
 
 
         [Fact]
-        public void OfflineFilterAndOutputTypeChoicesDoNotThrow()
-        {
-            Ui.Run(() =>
-            {
-                frmCerberus cerberus = new frmCerberus(null);
-                cerberus.Show();
-                Ui.Field<Button>(cerberus, "offlineButton").PerformClick();
-                Ui.Field<ComboBox>(cerberus, "digitalFilter").SelectedIndex = 2;
-                Ui.Field<ComboBox>(cerberus, "output0Type").SelectedIndex = 1;
-                Assert.Equal(System.Drawing.Color.Yellow, Ui.Field<Button>(cerberus, "channel0Set").BackColor);
-            });
-        }
-
-        [Fact]
         public void C6_RateUnitsAreSetAndShown()
         {
             Run((port, cerberus) =>

@@ -75,6 +75,41 @@ namespace DrasaNex.Tests
         [Theory]
         [InlineData("cerberus")]
         [InlineData("rt50")]
+        public void OfflineFilterAndOutputTypeChoicesCountAsChanges(string family)
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = new frmMain();
+                main.Show();
+                Ui.Field<Button>(main, family + "Button").PerformClick();
+                Form window = Application.OpenForms.Cast<Form>().Single(f => f != main);
+                Ui.Field<Button>(window, "offlineButton").PerformClick();
+                Ui.Field<ComboBox>(window, "digitalFilter").SelectedIndex = 2;
+                Ui.Field<ComboBox>(window, "output0Type").SelectedIndex = 1;
+                Assert.Equal(System.Drawing.Color.Yellow, Ui.Field<Button>(window, "channel0Set").BackColor);
+            });
+        }
+
+        [Theory]
+        [InlineData("cerberus", "EdgeSensor_01.07.bin", "upgradeMainboardFirmwareToolStripMenuItem_Click")]
+        [InlineData("rt50", "RT50_LoopDC_01.07.bin", "upgradeMainboardFirmwareToolStripMenuItem_Click")]
+        [InlineData("fip", "FAC_01.03.bin", "upgradeFirmwareToolStripMenuItem_Click")]
+        public void FirmwareFileShorterThanTheImageIsRefusedBeforeTheReset(string family, string file, string handler)
+        {
+            Ui.WithFirmware(file, 0x3100, 128, new int[0], () =>
+            Run(family, (port, window) =>
+            {
+                Form boot = Ui.Dialog<Form>(window, handler);
+                Ui.AnswerMessageBox("OK");
+                Ui.Field<Button>(boot, "startButton").PerformClick();
+                Assert.Equal("Please select a valid binary file to continue", Ui.Text(boot, "Status_Text"));
+                Assert.DoesNotContain(port.Device.Received, c => c.StartsWith("$set,253,") || c.StartsWith("$set,203,"));
+            }));
+        }
+
+        [Theory]
+        [InlineData("cerberus")]
+        [InlineData("rt50")]
         [InlineData("fip")]
         public void ReopenedAfterPauseOffersPauseWhilePolling(string family)
         {
