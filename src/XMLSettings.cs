@@ -147,10 +147,27 @@ namespace DrasaNex
 
 
 
+        /// <summary>
+        /// Adds the elements under this document's root to the root of an existing file, so the
+        /// file keeps one declaration and one root element. A missing or empty file is written
+        /// whole.
+        /// </summary>
         public bool appendToFile(string path)
         {
             try
             {
+                if (File.Exists(path) && new FileInfo(path).Length > 0)
+                {
+                    XmlDocument existing = new XmlDocument();
+                    existing.XmlResolver = null;
+                    existing.Load(path);
+                    foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+                    {
+                        existing.DocumentElement.AppendChild(existing.ImportNode(node, true));
+                    }
+                    existing.Save(path);
+                    return true;
+                }
 
                 XMLFileStream = new FileStream(path, FileMode.Append, FileAccess.Write);
 
@@ -185,6 +202,11 @@ namespace DrasaNex
             }
             catch
             {
+                // A file that does not parse is released now, not at Dispose.
+                if (XMLFileStream != null)
+                {
+                    XMLFileStream.Close();
+                }
                 return false;
             }
         }

@@ -70,7 +70,9 @@ namespace DrasaNex
 
                     break;
                 case '&':
-                    //Reserved character as command terminated for labjack comms.
+                    //Reserved character as command terminated for labjack comms; it is kept out of
+                    //the text box as well as the buffer, so the echo removal stays in step.
+                    e.Handled = true;
                     break;
                 default:
                     //Built String for sending to serial port.

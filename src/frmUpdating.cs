@@ -94,7 +94,9 @@ namespace DrasaNex
 
         public static bool getNewestOnlineInstaller(out Uri address, out string filename, out Version ver)
         {
-            string chkAddress = "http://www.toolkit-vendor.example/downloads/AWLToolkit_signed/";
+            // Over HTTPS, so the listing and the installer it links to come from the update
+            // server itself, unaltered.
+            string chkAddress = "https://www.toolkit-vendor.example/downloads/AWLToolkit_signed/";
             address = null;
             filename = "";
             ver = new Version(0, 0, 0, 0);
@@ -121,6 +123,8 @@ namespace DrasaNex
                         // Frees the connection; the default limit of two per host would otherwise
                         // stall the third check in a session until the request times out.
                         response.Close();
+                        reader.Close();
+                        client.Dispose();
                         Regex regex = new Regex("<a href=\".*\">(?<name>.*)</a>", RegexOptions.IgnoreCase);
                         MatchCollection matches = regex.Matches(htmlText);
 
@@ -148,6 +152,7 @@ namespace DrasaNex
             }
             catch
                 { }
+            ping.Dispose();
 
             return retValue;
         }

@@ -71,5 +71,21 @@ namespace DrasaNex.Tests
                 Assert.False(frmMain.checkforMainboardUpdate("EdgeSensor", 100));
             });
         }
+
+        [Fact]
+        public void SettingsAppendedToAnExistingFileStayOneReadableDocument()
+        {
+            string path = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".xml");
+            foreach (string name in new[] { "First", "Second" })
+            {
+                XMLSettings settings = new XMLSettings();
+                settings.addElement("Settings");
+                settings.addElementwithChildText(name, name.ToLower());
+                Assert.True(settings.appendToFile(path));
+            }
+            XMLSettings loaded = new XMLSettings();
+            Assert.True(loaded.loadFromFile(path));
+            Assert.Equal(new[] { "first", "second" }, new[] { "First", "Second" }.Select(loaded.findElementGetChildText));
+        }
     }
 }

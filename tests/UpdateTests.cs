@@ -13,8 +13,9 @@ namespace DrasaNex.Tests
     public class UpdateTests
     {
         /// <summary>
-        /// The update-server stand-in for one test: a plain static server on port 80 (the host
-        /// names are mapped to this machine by tests/run) listing the given installer names.
+        /// The update-server stand-in (stubs/update-server) for one test, serving over HTTPS on
+        /// port 443 a folder that lists the given installer names; the host names and the
+        /// certificate are set up on this machine by tests/run.
         /// </summary>
         sealed class UpdateServer : IDisposable
         {
@@ -26,9 +27,10 @@ namespace DrasaNex.Tests
                 string folder = Directory.CreateDirectory(Path.Combine(Root, "downloads", "AWLToolkit_signed")).FullName;
                 foreach (string name in installers)
                     File.WriteAllText(Path.Combine(folder, name), "installer " + name);
-                server = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory " + Root) { UseShellExecute = false, RedirectStandardError = true });
-                Assert.True(SpinWait.SpinUntil(() => { try { using (new TcpClient("toolkit-vendor.example", 80)) return true; } catch (SocketException) { return false; } }, 5000));
-                Assert.False(server.HasExited, "port 80 is taken by another server");
+                string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "update-server");
+                server = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" " + Root) { UseShellExecute = false, RedirectStandardError = true });
+                Assert.True(SpinWait.SpinUntil(() => { try { using (new TcpClient("toolkit-vendor.example", 443)) return true; } catch (SocketException) { return false; } }, 5000));
+                Assert.False(server.HasExited, "port 443 is taken by another server");
             }
 
             public void Dispose()
@@ -63,6 +65,7 @@ namespace DrasaNex.Tests
                     Assert.True(frmUpdating.getNewestOnlineInstaller(out address, out name, out version));
                     Assert.Equal(new Version(9, 2, 0), version);
                     Assert.Equal(newest, name);
+                    Assert.Equal("https", address.Scheme);
                     using (frmDownloadInstaller download = new frmDownloadInstaller(address, name, false, false))
                     {
                         download.ShowDialog();
