@@ -202,10 +202,10 @@ namespace DrasaNex
 					{
 						decimal limitOneValue = 0;
 						// A reply that does not parse turns the field red and keeps the designer
-						// default of 1.0. A reply that parses but is too large is skipped with no
-						// mark.
+						// default of 1.0. A reply that parses but is too large, or below the
+						// field's minimum, is skipped with no mark.
 						if(decimal.TryParse(parentForm.getData[56], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
-							if(limitOneValue < LIMIT_MAX_VALUE)
+							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
 						else {
@@ -218,7 +218,7 @@ namespace DrasaNex
 					{
 						decimal limitOneValue = 0;
 						if(decimal.TryParse(parentForm.getData[52], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
-							if(limitOneValue < LIMIT_MAX_VALUE)
+							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
 						else {
@@ -229,7 +229,7 @@ namespace DrasaNex
 					{
 						decimal limitOneValue = 0;
 						if(decimal.TryParse(parentForm.getData[53], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
-							if(limitOneValue < LIMIT_MAX_VALUE)
+							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num2.Minimum)
 								Limit1_Num2.Value = limitOneValue;
 						}
 						else {
@@ -242,7 +242,7 @@ namespace DrasaNex
 					{
 						decimal limitOneValue = 0;
 						if(decimal.TryParse(parentForm.getData[54], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
-							if(limitOneValue < LIMIT_MAX_VALUE)
+							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
 						else {
@@ -255,7 +255,7 @@ namespace DrasaNex
 					{
 						decimal limitOneValue = 0;
 						if(decimal.TryParse(parentForm.getData[55], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
-							if(limitOneValue < LIMIT_MAX_VALUE)
+							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
 						else {
@@ -305,7 +305,7 @@ namespace DrasaNex
 					{
 						decimal limitTwoValue = 0;
 						if(decimal.TryParse(parentForm.getData[63], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
-							if(limitTwoValue < LIMIT_MAX_VALUE)
+							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
 						else {
@@ -318,7 +318,7 @@ namespace DrasaNex
 					{
 						decimal limitTwoValue = 0;
 						if(decimal.TryParse(parentForm.getData[59], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
-							if(limitTwoValue < LIMIT_MAX_VALUE)
+							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
 						else {
@@ -329,7 +329,7 @@ namespace DrasaNex
 					{
 						decimal limitTwoValue = 0;
 						if(decimal.TryParse(parentForm.getData[60], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
-							if(limitTwoValue < LIMIT_MAX_VALUE)
+							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num2.Minimum)
 								Limit2_Num2.Value = limitTwoValue;
 						}
 						else {
@@ -342,7 +342,7 @@ namespace DrasaNex
 					{
 						decimal limitTwoValue = 0;
 						if(decimal.TryParse(parentForm.getData[61], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
-							if(limitTwoValue < LIMIT_MAX_VALUE)
+							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
 						else {
@@ -355,7 +355,7 @@ namespace DrasaNex
 					{
 						decimal limitTwoValue = 0;
 						if(decimal.TryParse(parentForm.getData[62], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
-							if(limitTwoValue < LIMIT_MAX_VALUE)
+							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
 						else {

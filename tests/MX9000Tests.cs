@@ -200,6 +200,20 @@ namespace DrasaNex.Tests
             });
         }
 
+
+        [Fact]
+        public void LimitValuesAreLoadedUpToTheMaximumAndAMarginOfZeroIsSkipped()
+        {
+            Run((port, mx) =>
+            {
+                port.Device.Store[52] = "5000000";
+                port.Device.Store[53] = "0";
+                Ui.Field<Button>(mx, "configLimitBtn").PerformClick();
+                frmLimits limits = Ui.Dialog<frmLimits>(mx);
+                Assert.True(Ui.WaitFor(() => Ui.Field<NumericUpDown>(limits, "Limit1_Num1").Value == 5000000m));
+                Assert.Equal(1.0m, Ui.Field<NumericUpDown>(limits, "Limit1_Num2").Value);
+            });
+        }
         [Fact]
         public void X8_AnalogOutputDialogWritesFixedOutput()
         {
