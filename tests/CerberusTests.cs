@@ -101,7 +101,6 @@ namespace DrasaNex.Tests
             });
         }
 
-
         [Fact]
         public void C6_RateUnitsAreSetAndShown()
         {
@@ -204,7 +203,6 @@ namespace DrasaNex.Tests
                 Assert.Empty(cerberus.FormList);
             });
         }
-
 
         [Fact]
         public void IoutCalibrationWaitsForANewHighReading()
@@ -326,7 +324,6 @@ namespace DrasaNex.Tests
             });
         }
 
-
         [Fact]
         public void FactoryTestFailsWhenTheDeviceRefusesASet()
         {
@@ -373,7 +370,6 @@ namespace DrasaNex.Tests
                 Assert.Equal("4", port.Device.Value(32));
             }, variant: "1");
         }
-
 
         [Fact]
         public void UnreadableVariantKeepsTheWindowAndLimitsOpen()

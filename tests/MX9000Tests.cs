@@ -102,27 +102,20 @@ namespace DrasaNex.Tests
             });
         }
 
-
         [Fact]
         public void CommaLocaleStillSendsAndReadsPointDecimals()
         {
-            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
-            Run((port, mx) =>
+            Run((port, mx) => Ui.InCulture("de-DE", () =>
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-                try
-                {
-                    port.Device.MxTable[0][1] = "1.5";
-                    Ui.Field<TextBox>(mx, "kFactorAValue").Text = "123.5";
-                    Ui.Field<NumericUpDown>(mx, "gateANum").Value = 2.5m;
-                    Ui.Field<Button>(mx, "rateScalingASet").PerformClick();
-                    Assert.Equal(new[] { "123.5", "2.5" }, new[] { 17, 21 }.Select(port.Device.Value));
-                    Ui.Click(mx, "linearziationToolStripMenuItem_Click");
-                    frmLinearization lin = Ui.Dialog<frmLinearization>(mx);
-                    Assert.Equal(1.5m, Ui.Field<NumericUpDown>(lin, "kFactor").Value);
-                }
-                finally { System.Threading.Thread.CurrentThread.CurrentCulture = saved; }
-            });
+                port.Device.MxTable[0][1] = "1.5";
+                Ui.Field<TextBox>(mx, "kFactorAValue").Text = "123.5";
+                Ui.Field<NumericUpDown>(mx, "gateANum").Value = 2.5m;
+                Ui.Field<Button>(mx, "rateScalingASet").PerformClick();
+                Assert.Equal(new[] { "123.5", "2.5" }, new[] { 17, 21 }.Select(port.Device.Value));
+                Ui.Click(mx, "linearziationToolStripMenuItem_Click");
+                frmLinearization lin = Ui.Dialog<frmLinearization>(mx);
+                Assert.Equal(1.5m, Ui.Field<NumericUpDown>(lin, "kFactor").Value);
+            }));
         }
 
         [Fact]
@@ -162,7 +155,6 @@ namespace DrasaNex.Tests
             Assert.All(lines.Skip(1), row => Assert.Equal(lines[0].Split(',').Length, row.Split(',').Length));
         }
 
-
         [Fact]
         public void ClosingTheWindowEndsLogging()
         {
@@ -200,7 +192,6 @@ namespace DrasaNex.Tests
             });
         }
 
-
         [Fact]
         public void LimitValuesAreLoadedUpToTheMaximumAndAMarginOfZeroIsSkipped()
         {
@@ -214,6 +205,7 @@ namespace DrasaNex.Tests
                 Assert.Equal(1.0m, Ui.Field<NumericUpDown>(limits, "Limit1_Num2").Value);
             });
         }
+
         [Fact]
         public void X8_AnalogOutputDialogWritesFixedOutput()
         {
@@ -230,7 +222,6 @@ namespace DrasaNex.Tests
                 Assert.Equal("Fixed", Ui.Text(mx, "analogOutputType"));
             });
         }
-
 
         [Fact]
         public void AnalogModeOutsideTheModelsListOpensWithNoSelection()
@@ -287,7 +278,6 @@ namespace DrasaNex.Tests
                 Assert.Empty(mx.FormList);
             });
         }
-
 
         [Fact]
         public void UnreadLinearizationStateIsNotWrittenBack()

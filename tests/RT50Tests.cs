@@ -96,26 +96,20 @@ namespace DrasaNex.Tests
             });
         }
 
-
         [Fact]
         public void CommaLocaleStillSendsAndReadsPointDecimals()
         {
-            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
-            Run((port, rt50) =>
+            Run((port, rt50) => Ui.InCulture("de-DE", () =>
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-                try
-                {
-                    Ui.Field<TextBox>(rt50, "kFactorInput").Text = "250,5";
-                    Ui.Field<Button>(rt50, "systemSettingsSet").PerformClick();
-                    Assert.Equal("250.5", port.Device.Value(101));
-                    port.Device.Store[182] = "12.5";
-                    frmRT50_limits limits = Ui.Dialog<frmRT50_limits>(rt50, "limitsToolStripMenuItem_Click");
-                    Assert.True(Ui.WaitFor(() => Ui.Text(limits, "Limit1Threshold_f") == 12.5m.ToString("N3")));
-                }
-                finally { System.Threading.Thread.CurrentThread.CurrentCulture = saved; }
-            });
+                Ui.Field<TextBox>(rt50, "kFactorInput").Text = "250,5";
+                Ui.Field<Button>(rt50, "systemSettingsSet").PerformClick();
+                Assert.Equal("250.5", port.Device.Value(101));
+                port.Device.Store[182] = "12.5";
+                frmRT50_limits limits = Ui.Dialog<frmRT50_limits>(rt50, "limitsToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => Ui.Text(limits, "Limit1Threshold_f") == 12.5m.ToString("N3")));
+            }));
         }
+
         [Fact]
         public void R5_FilterSensitivityIsSetOnSelection()
         {

@@ -145,6 +145,15 @@ namespace DrasaNex.Tests
             finally { frmMain.FirmwareDir = saved; }
         }
 
+        /// <summary>Runs the action with the calling thread's culture set to the named one.</summary>
+        public static void InCulture(string name, Action action)
+        {
+            System.Globalization.CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+            try { action(); }
+            finally { Thread.CurrentThread.CurrentCulture = saved; }
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
