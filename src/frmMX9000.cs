@@ -1051,6 +1051,7 @@ namespace DrasaNex
 
             // Logging ends with the window: its timer stops and the log file is closed.
             loggingTimer.Enabled = false;
+            logStartStopBtn.Text = "Start logging";
             if (mxLogger != null && mxLogger.isOpen)
             {
                 mxLogger.Close(false);
@@ -1177,8 +1178,8 @@ namespace DrasaNex
 
         /// <summary>
         /// The timer is held while the poll runs, so a tick cannot start inside another one's
-        /// wait; it runs on only while the log is still open. A tick queued before the timer
-        /// stopped does nothing.
+        /// wait; it runs on while logging is still on. A tick queued before the timer stopped
+        /// does nothing.
         /// </summary>
         private void loggingTimer_Tick(object sender, System.EventArgs e)
         {
@@ -1200,7 +1201,7 @@ namespace DrasaNex
             {
                 mxLogger.AppendToCSVLog(logString, false);
             }
-            loggingTimer.Enabled = mxLogger.isOpen;
+            loggingTimer.Enabled = logStartStopBtn.Text.Contains("Stop logging");
         }
 
         private void serialPortToolStripMenuItem_Click(object sender, EventArgs e)
