@@ -31,7 +31,7 @@ namespace DrasaNex
         public void addElement(string element)
         {
             XmlNode newelement = doc.CreateElement(element);
-            curNode.AppendChild((XmlNode)newelement);
+            curNode.AppendChild(newelement);
             curNode = newelement;     // move context pointer to the new element, ready for next add
         }
 
@@ -132,7 +132,7 @@ namespace DrasaNex
                 // FileMode.Create truncates an existing file before writing.
                 XMLFileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
 
-                doc.Save((Stream)XMLFileStream);
+                doc.Save(XMLFileStream);
                 XMLFileStream.Close();
                 XMLFileStream.Dispose();
 
@@ -171,7 +171,7 @@ namespace DrasaNex
 
                 XMLFileStream = new FileStream(path, FileMode.Append, FileAccess.Write);
 
-                doc.Save((Stream)XMLFileStream);
+                doc.Save(XMLFileStream);
                 XMLFileStream.Close();
                 XMLFileStream.Dispose();
 
@@ -195,7 +195,7 @@ namespace DrasaNex
 
                 XMLFileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
 
-                doc.Load((Stream)XMLFileStream);
+                doc.Load(XMLFileStream);
                 XMLFileStream.Close();
                 XMLFileStream.Dispose();
                 return true;

@@ -19,7 +19,7 @@ namespace DrasaNex
         public frmAbout()
         {
             InitializeComponent();
-            logo.Image = (Image)Properties.Resources.VellaTia;
+            logo.Image = Properties.Resources.VellaTia;
             Icon = Properties.Resources.mirotro;
             version.Text = ProductName;
             version.Text += " " + ProductVersion;

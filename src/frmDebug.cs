@@ -48,7 +48,7 @@ namespace DrasaNex
                     break;
                 case '\r':
                     //echoed input buffer
-                    inputBuffer = inputBuffer + ((char)e.KeyChar).ToString();
+                    inputBuffer = inputBuffer + e.KeyChar.ToString();
                     //Echo Keys
                     debugterminal.SuspendLayout();
                     // Remove the text the user typed from the text field, it will be reloaded when the serial io is finished
@@ -76,7 +76,7 @@ namespace DrasaNex
                     break;
                 default:
                     //Built String for sending to serial port.
-                    inputBuffer = inputBuffer + ((char)e.KeyChar).ToString();
+                    inputBuffer = inputBuffer + e.KeyChar.ToString();
                     break;
             }
         }
