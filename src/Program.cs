@@ -30,13 +30,13 @@ namespace DrasaNex
             try
             {
                 string basePath = (ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal)).FilePath;
-                string q = Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf("\\") + 1, Application.ExecutablePath.Length - (Application.ExecutablePath.LastIndexOf("\\") + 1));
+                string exeName = Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf("\\") + 1, Application.ExecutablePath.Length - (Application.ExecutablePath.LastIndexOf("\\") + 1));
 
                 string[] configs = Directory.GetFiles(basePath.Substring(0, basePath.IndexOf("SyreMex")), "user.config", SearchOption.AllDirectories);
                 foreach (string p in configs)
                 {
                     DirectoryInfo dir = Directory.GetParent(p);
-                    if (dir.Parent.ToString().IndexOf(q, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    if (dir.Parent.ToString().IndexOf(exeName, StringComparison.CurrentCultureIgnoreCase) >= 0)
                     {
                         Version pathVersion = new Version(dir.Name);
                         if (pathVersion.CompareTo(newestValue) == 1)

@@ -9,11 +9,8 @@ namespace DrasaNex
     public class StringLogicalComparer
     {
         // Support Numbers in String Comparisions - same as window explorer
-        public static int Compare(string x, string y)
+        public static int Compare(string s1, string s2)
         {
-            string s1 = x;
-            string s2 = y;
-
             // A null sorts before any string, and an empty string sorts before any non-empty one.
             if (s1 == null && s2 == null)
                 return 0;
