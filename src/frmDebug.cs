@@ -40,7 +40,7 @@ namespace DrasaNex
         {
             switch (e.KeyChar)
             {
-                case (char)8: //Backspace
+                case (char)Keys.Back:
                     if (inputBuffer.Length > 0)
                         inputBuffer = inputBuffer.Substring(0, inputBuffer.Length - 1);
                     else
