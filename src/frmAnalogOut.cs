@@ -95,7 +95,7 @@ namespace DrasaNex
             {
                 // Each get command leaves its reply in a fixed slot of getData; slots 101 to 122
                 // belong to the analog fields and must match the address sent just before.
-                if (Int32.TryParse( parentForm.getData[101], out analogOutput) &&
+                if (Int32.TryParse( parentForm.getData[(int)MX9000GetAddress.AnalogOutPutMode], out analogOutput) &&
                     analogOutput >= 0 && analogOutput < outputTypeSelector.Items.Count)
                 {
                     // Setting SelectedIndex raises SelectedIndexChanged, which already reads the
@@ -125,7 +125,7 @@ namespace DrasaNex
                     {
                         if( parentForm.sendGetCommand( MX9000GetAddress.FixedMaOutput ))
                         {
-                            if (Decimal.TryParse(parentForm.getData[102], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.FixedMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
@@ -139,28 +139,28 @@ namespace DrasaNex
                             // Max rate goes to input1 and min rate to input2, matching the label
                             // order in AnalogOutputLogic, although their reply slots run the other
                             // way.
-                            if (Decimal.TryParse(parentForm.getData[105], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowRate], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand( MX9000GetAddress.MinFlowRate))
                         {
-                            if (Decimal.TryParse(parentForm.getData[103], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowRate], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                  input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand( MX9000GetAddress.MaxFlowrateMaOutput))
                         {
-                            if (Decimal.TryParse(parentForm.getData[106], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowrateMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput))
                         {
-                            if (Decimal.TryParse(parentForm.getData[104], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowrateMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input4.Value = analogValue;
                             }
@@ -172,21 +172,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps))
                         {
-                            if (Decimal.TryParse(parentForm.getData[111], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TotalMilliAmps], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[112], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[113], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -198,21 +198,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps))
                         {
-                            if (Decimal.TryParse(parentForm.getData[117], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.GrandTotalMilliAmps], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[118], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogGrandTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue	))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal))
                         {
-                            if (Decimal.TryParse(parentForm.getData[119], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogGrandTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -224,28 +224,28 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[109], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowRate2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[107], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowRate2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[110], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowrateMaOutput2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[108], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowrateMaOutput2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input4.Value = analogValue;
                             }
@@ -257,21 +257,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[114], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TotalMilliAmps2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[115], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[116], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }
@@ -283,21 +283,21 @@ namespace DrasaNex
                     {
                         if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[120], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.GrandTotalMilliAmps2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input1.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[121], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogGrandTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input2.Value = analogValue;
                             }
                         }
                         if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2))
                         {
-                            if (Decimal.TryParse(parentForm.getData[122], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
+                            if (Decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out analogValue))
                             {
                                 input3.Value = analogValue;
                             }

@@ -23,7 +23,7 @@ namespace DrasaNex
             // stays empty.
             if (parentForm.sendGetCommand(MX9000GetAddress.CustomRateUnitValue))
             {
-                if (Double.TryParse(parentForm.getData[38], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
+                if (Double.TryParse(parentForm.getData[(int)MX9000GetAddress.CustomRateUnitValue], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     ratePerGallonValue.Text = DoubleVal.ToString();
                 }

@@ -36,29 +36,29 @@ namespace DrasaNex
 			string rateUnits2 = "";
 			string totalUnits2 = "";
 			
-			// Both get commands must succeed before getData[26] and getData[28] are read, because
+			// Both get commands must succeed before the two unit slots are read, because
 			// those slots are filled by these two commands. If any step fails, rateUnits stays an
 			// empty string.
 			if(parentForm.sendGetCommand(MX9000GetAddress.RateUnitsSelectedString) &&
 			   parentForm.sendGetCommand(MX9000GetAddress.TimeUnitsSelectedString) &&
-			   int.TryParse(parentForm.getData[26], out rateSelected) &&
-			   int.TryParse(parentForm.getData[28], out tempInt)) {
+			   int.TryParse(parentForm.getData[(int)MX9000GetAddress.RateUnitsSelectedString], out rateSelected) &&
+			   int.TryParse(parentForm.getData[(int)MX9000GetAddress.TimeUnitsSelectedString], out tempInt)) {
 				rateUnits = parentForm.getRateString(rateSelected, tempInt);
 			}
 			// Limit 2 uses the second unit set, in slots 27 and 29. tempInt is reused here and
 			// again for the model number below.
 			if(parentForm.sendGetCommand(MX9000GetAddress.RateUnitsSelectedString2) &&
 			     parentForm.sendGetCommand(MX9000GetAddress.TimeUnitsSelectedString2) &&
-			     int.TryParse(parentForm.getData[27], out tempInt) &&
-			     int.TryParse(parentForm.getData[29], out tempInt2)) {
+			     int.TryParse(parentForm.getData[(int)MX9000GetAddress.RateUnitsSelectedString2], out tempInt) &&
+			     int.TryParse(parentForm.getData[(int)MX9000GetAddress.TimeUnitsSelectedString2], out tempInt2)) {
 				rateUnits2 = parentForm.getRateString(tempInt, tempInt2);
 			 }
 			
 			if(parentForm.sendGetCommand(MX9000GetAddress.TotalUnitsSelectedString)) {
-				totalUnits = parentForm.getData[30];
+				totalUnits = parentForm.getData[(int)MX9000GetAddress.TotalUnitsSelectedString];
 			}
 			if(parentForm.sendGetCommand(MX9000GetAddress.TotalUnitsSelectedString2)) {
-				totalUnits2 = parentForm.getData[31];
+				totalUnits2 = parentForm.getData[(int)MX9000GetAddress.TotalUnitsSelectedString2];
 			}
 			
 			#region Disable dropdown
@@ -66,7 +66,7 @@ namespace DrasaNex
 			// designer's six-item lists remain. A model number outside 1 to 3 leaves both lists
 			// empty.
 			if(parentForm.sendGetCommand(MX9000GetAddress.ModelNumber) && 
-			   int.TryParse(parentForm.getData[2], out tempInt))
+			   int.TryParse(parentForm.getData[(int)MX9000GetAddress.ModelNumber], out tempInt))
 			{
 				string[] modelFlowCombine = new[] {"Rate A", "Total A", "Grand Total A"};
 				string[] modelFlowTemp = new[] {"Rate A", "Total A", "Grand Total A", "Rate B", "Total B", "Grand Total B"};
@@ -96,18 +96,18 @@ namespace DrasaNex
 			int LimitOneType = 0;
 			int LimitTwoType = 0;
 			if(parentForm.sendGetCommand(MX9000GetAddress.Limit1Type)) {
-				int.TryParse(parentForm.getData[50], out LimitOneType);
+				int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1Type], out LimitOneType);
 			}
 			int FrequencyOneType = 0;
 			int FrequencyTwoType = 0;
 			if(parentForm.sendGetCommand(MX9000GetAddress.Limit1FrequencyOutputMainType)) {
-				int.TryParse(parentForm.getData[51], out FrequencyOneType);
+				int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1FrequencyOutputMainType], out FrequencyOneType);
 			}
 			if(parentForm.sendGetCommand(MX9000GetAddress.Limit2Type)) {
-				int.TryParse(parentForm.getData[57], out LimitTwoType);	
+				int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2Type], out LimitTwoType);	
 			}
 			if(parentForm.sendGetCommand(MX9000GetAddress.Limit2FrequencyOutputMainType)) {
-				int.TryParse(parentForm.getData[58], out FrequencyTwoType);
+				int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2FrequencyOutputMainType], out FrequencyTwoType);
 			}
 			
 			#endregion
@@ -204,7 +204,7 @@ namespace DrasaNex
 						// A reply that does not parse turns the field red and keeps the designer
 						// default of 1.0. A reply that parses but is too large, or below the
 						// field's minimum, is skipped with no mark.
-						if(decimal.TryParse(parentForm.getData[56], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1CycleVolumeTypeOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -217,7 +217,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1RateValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[52], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1RateValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -228,7 +228,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1Margin))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[53], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1Margin], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num2.Minimum)
 								Limit1_Num2.Value = limitOneValue;
 						}
@@ -241,7 +241,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1TotalValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[54], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1TotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -254,7 +254,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit1GrandTotalValue))
 					{
 						decimal limitOneValue = 0;
-						if(decimal.TryParse(parentForm.getData[55], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1GrandTotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitOneValue)) {
 							if(limitOneValue < LIMIT_MAX_VALUE && limitOneValue >= Limit1_Num1.Minimum)
 								Limit1_Num1.Value = limitOneValue;
 						}
@@ -304,7 +304,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2CycleVolumeTypeOutput))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[63], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2CycleVolumeTypeOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -317,7 +317,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2RateValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[59], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2RateValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -328,7 +328,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2Margin))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[60], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2Margin], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num2.Minimum)
 								Limit2_Num2.Value = limitTwoValue;
 						}
@@ -341,7 +341,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2TotalValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[61], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2TotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}
@@ -354,7 +354,7 @@ namespace DrasaNex
 					if(parentForm.sendGetCommand(MX9000GetAddress.Limit2GrandTotalValue))
 					{
 						decimal limitTwoValue = 0;
-						if(decimal.TryParse(parentForm.getData[62], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
+						if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2GrandTotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out limitTwoValue)) {
 							if(limitTwoValue < LIMIT_MAX_VALUE && limitTwoValue >= Limit2_Num1.Minimum)
 								Limit2_Num1.Value = limitTwoValue;
 						}

@@ -63,7 +63,7 @@ namespace DrasaNex
             {
                 // The response slot is read only after the get command reports success. Otherwise
                 // the stored value could be stale.
-                string resp = parentForm.getData[160];
+                string resp = parentForm.getData[(int)MX9000GetAddress.LinearizerActive];
 
                 int respInt;
                 if (int.TryParse(resp, out respInt))
@@ -114,7 +114,7 @@ namespace DrasaNex
             // get USB FILE TABLE
             if (parentForm.sendGetCommand(MX9000GetAddress.USBkFactor))
             {
-                string resp = parentForm.getData[163];
+                string resp = parentForm.getData[(int)MX9000GetAddress.USBkFactor];
                 string[] respSplit = resp.Split(new char[] { ':' });
 
                 if (respSplit.Length == 2)

@@ -803,7 +803,7 @@ namespace DrasaNex
                                        "Total B", "Grand Total B", "Ratio AB", "Ratio BA",
                                        "Rate A Minus B", "Disabled"};
             int analogOutMode;
-            if (sendGetCommand(MX9000GetAddress.AnalogOutPutMode) && int.TryParse(getData[101], out analogOutMode))
+            if (sendGetCommand(MX9000GetAddress.AnalogOutPutMode) && int.TryParse(getData[(int)MX9000GetAddress.AnalogOutPutMode], out analogOutMode))
             {
                 analogOutputType.Text = outputModes[analogOutMode];
             }
@@ -815,11 +815,11 @@ namespace DrasaNex
         public void updateLimitType()
         {
             int limitType;
-            if (sendGetCommand(MX9000GetAddress.Limit1Type) && int.TryParse(getData[50], out limitType))
+            if (sendGetCommand(MX9000GetAddress.Limit1Type) && int.TryParse(getData[(int)MX9000GetAddress.Limit1Type], out limitType))
             {
                 Limit1Type.Text = getLimitString(limitType);
             }
-            if (sendGetCommand(MX9000GetAddress.Limit2Type) && int.TryParse(getData[57], out limitType))
+            if (sendGetCommand(MX9000GetAddress.Limit2Type) && int.TryParse(getData[(int)MX9000GetAddress.Limit2Type], out limitType))
             {
                 Limit2Type.Text = getLimitString(limitType);
             }
@@ -881,9 +881,9 @@ namespace DrasaNex
             if (sendGetCommand(MX9000GetAddress.ModelNumber) &&
                 sendGetCommand(MX9000GetAddress.OptionBoardNumber) &&
                 sendGetCommand(MX9000GetAddress.AnalogActive) &&
-                int.TryParse(getData[2], out modelNumber) &&
-                int.TryParse(getData[3], out optionBoardNumber) &&
-                int.TryParse(getData[4], out analogActive))
+                int.TryParse(getData[(int)MX9000GetAddress.ModelNumber], out modelNumber) &&
+                int.TryParse(getData[(int)MX9000GetAddress.OptionBoardNumber], out optionBoardNumber) &&
+                int.TryParse(getData[(int)MX9000GetAddress.AnalogActive], out analogActive))
             {
                 return new int [] { modelNumber, optionBoardNumber, analogActive};
             }

@@ -60,7 +60,7 @@ namespace DrasaNex
                 }
                 if (parentForm.sendGetCommand(MX9000GetAddress.SerialNumber))
                 {
-                    serialNumber.Text = parentForm.getData[1];
+                    serialNumber.Text = parentForm.getData[(int)MX9000GetAddress.SerialNumber];
                 }
                 pollingInterval.Value = parentForm.pollingTimer.Interval / 1000m;
             }
