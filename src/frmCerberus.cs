@@ -2065,7 +2065,7 @@ namespace DrasaNex
             /// Rounds to 10 places and always shows at least one decimal, e.g. 2 shows as "2.0" and
             /// 0.1234567890123 as "0.123456789".
             /// </summary>
-            public override String get_string() { return Math.Round((decimal)get_decimal(),10).ToString("0.0################"); }
+            public override String get_string() { return Math.Round(get_decimal(),10).ToString("0.0################"); }
             public virtual decimal get_decimal() { return (decimal)get(); }
         }
 

@@ -32,8 +32,8 @@ namespace DrasaNex
         {
             if (parentForm.sendGetCommand(DrasaNex.Cerberus_parsefield.PF_BLUETOOTH_NAME))
             {
-                string version = parentForm.getParam(Cerberus_parsefield.PF_BLUETOOTH_NAME);
-                version = version.Replace("\r", "");
+                string name = parentForm.getParam(Cerberus_parsefield.PF_BLUETOOTH_NAME);
+                name = name.Replace("\r", "");
             }
 
             // The variant must be read before the output boxes are filled, because
