@@ -67,7 +67,7 @@ namespace DrasaNex
 
                 // The raw "$set,203,1234" line is sent once and then retried up to 10 more times,
                 // 100 ms apart.
-                data_to_send = string.Format("$set,{0},{1}", 203, 1234);
+                data_to_send = string.Format("$set,{0},{1}", (int)FIP_parsefield.PF_SET_BOOTLOADER_MODE, 1234);
 
                 UInt32 tries_count = 0;
                 bool success = true;
@@ -98,7 +98,7 @@ namespace DrasaNex
                 // denominator for the progress bar.
                 while (i < FLASH_NUMBER_OF_PAGES)
                 {
-                    bool true_flag = true;
+                    bool blank = true;
                     fw_start = 0x3000 + (FLASH_PAGE_SIZE * i);
                     
                     for (int j = 0; j < FLASH_PAGE_SIZE; j++)
@@ -113,13 +113,13 @@ namespace DrasaNex
                     {
                         if (fw_page[j] != 0xFF)
                         {
-                            true_flag = false;
+                            blank = false;
                         }
                     }
 
 
                     i = i + 1;
-                    if (true_flag == false)
+                    if (blank == false)
                     {
                         pageswitheverything = pageswitheverything + 1;
                     }
@@ -139,7 +139,7 @@ namespace DrasaNex
                 // is shared by the whole upload, not kept per page.
                 while ((i < FLASH_NUMBER_OF_PAGES) && (error_count < MAX_ERROR_COUNT))
                 {
-                    bool true_flag = true;
+                    bool blank = true;
                     fw_start = 0x3000 + (FLASH_PAGE_SIZE * i);
                     
                     for (int j = 0; j < FLASH_PAGE_SIZE; j++)
@@ -152,7 +152,7 @@ namespace DrasaNex
                     {
                         if (fw_page[j] != 0xFF)
                         {
-                            true_flag = false;
+                            blank = false;
                         }
                     }
 
@@ -162,7 +162,7 @@ namespace DrasaNex
 
 
 
-                    if (true_flag == false)
+                    if (blank == false)
                     {
                         // The CRC is computed over the full 2048-byte page with the 0xFFFFFFFF
                         // seed. The device must compute it the same way, or every page counts as
@@ -174,7 +174,7 @@ namespace DrasaNex
 
                         // Set, then read back. A page is sent only once the device echoes the same
                         // CRC, and the same page number below.
-                        parentForm.sendSetCommand(FIP_parsefield.PF_BOOTLOADER_CRC, (decimal)crc);
+                        parentForm.sendSetCommand(FIP_parsefield.PF_BOOTLOADER_CRC, crc);
                         parentForm.sendGetCommand(FIP_parsefield.PF_BOOTLOADER_CRC);
                         crc_str = parentForm.getParam(FIP_parsefield.PF_BOOTLOADER_CRC);
 
@@ -186,7 +186,7 @@ namespace DrasaNex
 
 
 
-                        parentForm.sendSetCommand(FIP_parsefield.PF_BOOTLOADER_PAGE_NUMBER, (decimal)i);
+                        parentForm.sendSetCommand(FIP_parsefield.PF_BOOTLOADER_PAGE_NUMBER, i);
                         parentForm.sendGetCommand(FIP_parsefield.PF_BOOTLOADER_PAGE_NUMBER);
 
                         // The device sees zero-based page indices, including the gaps left by
@@ -223,7 +223,7 @@ namespace DrasaNex
 
                     // update the progress bar.
                     // The share of non-empty pages sent, the pages the first pass counted.
-                    int percentage = (int)(((double)(pages_sent) / (double)(pageswitheverything)) * 100);
+                    int percentage = (int)(((double)pages_sent / pageswitheverything) * 100);
 
                     if (percentage <= 100)
                     {
