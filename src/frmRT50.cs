@@ -14,7 +14,7 @@ namespace DrasaNex
 {
     public class frmRT50 : Form
     {
-        public int variant = new int();
+        public int variant = 0;
         [NonSerialized] static DecimalContainer frequencyOutput = new DecimalContainer();
         [NonSerialized] static ConvertedDecimalContainer flowRate = new ConvertedDecimalContainer(FlowRateConversion);
 
@@ -765,13 +765,13 @@ namespace DrasaNex
                     {
                         // ReadByte returns -1 only at end of stream, so those bytes are skipped
                         // rather than appended.
-                        int magicInt = serialPort.ReadByte();
-                        if (magicInt != -1)
+                        int readByte = serialPort.ReadByte();
+                        if (readByte != -1)
                         {
-                            builder.Append((char)magicInt);
+                            builder.Append((char)readByte);
                             // A line is only dispatched at '\n'. A reply without a newline stays
                             // buffered and the waiting command times out.
-                            if (magicInt == '\n')
+                            if (readByte == '\n')
                             {
                                 string s = builder.ToString();
                                 s = Regex.Replace(s, "\x1B\\[[0-?]*[ -/]*[@-~]", "");
@@ -895,7 +895,7 @@ namespace DrasaNex
             {
                 if (int.TryParse(getParam(RT50_parsefield.PF_RT50_VARIANT), out variant))
                 {
-                    if(variant==0)//Battery variant
+                    if(variant==(uint)RT50_Variant_t.RT50_BATTERY)//Battery variant
                     {
                         //Move groupbox 2 up (delete it visually)
                         groupBox2.Visible = false;
@@ -910,7 +910,7 @@ namespace DrasaNex
             }
             updateSystemBox();
             // Channel boxes are read only for non-battery variants, because variant 0 hides them.
-            if(variant!=0)
+            if(variant!=(uint)RT50_Variant_t.RT50_BATTERY)
             { 
                 updateChannelABox();
                 updateChannelBBox();
@@ -974,7 +974,7 @@ namespace DrasaNex
 
                 // On variant 0, the test version is requested only after revision 103. Other
                 // variants always request it.
-                if (variant == 0 && fw_version[0] != null && fw_version[1] != null)
+                if (variant == (uint)RT50_Variant_t.RT50_BATTERY && fw_version[0] != null && fw_version[1] != null)
                 {
                     try
                     {
@@ -1014,7 +1014,7 @@ namespace DrasaNex
                 {
                     fw_revistion = Convert.ToInt32(fw_version[0]) * 100 + Convert.ToInt32(fw_version[1]);
 
-                    if (variant == 0)
+                    if (variant == (uint)RT50_Variant_t.RT50_BATTERY)
                     {
                         if (frmMain.checkforMainboardUpdate("RT50_Battery", fw_revistion))
                         {
@@ -1410,11 +1410,8 @@ namespace DrasaNex
 
             // The value group takes the rest of the line. With no multiline option, "$" matches
             // only at the end of the text or just before a final '\n'.
-            string a2PatternString = @"\$got,(\d*),(.*$)";
-            recieveGetPattern = new Regex(a2PatternString);
-
-            string a2PatternGetLTString = @"\$got,(\d*),(.*),(.*)";
-            recieveGetLTPattern = new Regex(a2PatternGetLTString);
+            recieveGetPattern = new Regex(@"\$got,(\d*),(.*$)");
+            recieveGetLTPattern = new Regex(@"\$got,(\d*),(.*),(.*)");
 
             // The debug window shares the same port object.
             debug = new frmDebug(serialPort, Text);
@@ -1689,7 +1686,7 @@ namespace DrasaNex
             {
                 sendGetCommand(tick_pfs[i]);
             }
-            if(variant!=0)
+            if(variant!=(uint)RT50_Variant_t.RT50_BATTERY)
                 for (int i = 0; i < tick_pfs_notBatteryVariant.Length && global_polling_enabled; i++)
                 {
                     sendGetCommand(tick_pfs_notBatteryVariant[i]);
@@ -1716,7 +1713,7 @@ namespace DrasaNex
                     // block jumps to the catch, and the remaining fields keep their old text.
                     kFactor = Decimal.Parse(getParam(RT50_parsefield.PF_KFACTOR_PULSES_PER_GAL), CultureInfo.InvariantCulture);
                     displayValuesView.Items[1].SubItems[1].Text = kFactor.ToString("N2");
-                    if(variant!=0)
+                    if(variant!=(uint)RT50_Variant_t.RT50_BATTERY)
                     { 
                         channelAOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL0), CultureInfo.InvariantCulture).ToString("N2");
                         channelBOutput.Text = Decimal.Parse(getParam(RT50_parsefield.PF_OUTPUT_VALUE_CHANNEL1), CultureInfo.InvariantCulture).ToString("N2");

@@ -109,7 +109,7 @@ namespace DrasaNex
             // Parameter 203 with code 1234 is sent as a raw set command and retried up to 10 more
             // times, 50 ms apart, until SendCommand returns true; the loop goes on even if every
             // attempt fails.
-            string cmd = string.Format("$set,{0},{1}", 203, 1234);
+            string cmd = string.Format("$set,{0},{1}", (int)RT50_parsefield.PF_SET_BOOTLOADER_MODE, 1234);
             uint attempts = 0;
 
             bool Value;

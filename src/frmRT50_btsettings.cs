@@ -42,11 +42,11 @@ namespace DrasaNex
             // Update Device Name
             if(parentForm.sendGetCommand(RT50_parsefield.PF_BLUETOOTH_NAME))
             {
-                string test = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
+                string name = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
                 
-                test = test.Replace("\r", "");
+                name = name.Replace("\r", "");
                 
-                bluetoothName.Text = test;
+                bluetoothName.Text = name;
             }
 
             // If this isn't an RT50 -1V Model
@@ -63,21 +63,21 @@ namespace DrasaNex
             // Update MAC Address
             if (parentForm.sendGetCommand(RT50_parsefield.PF_BT_MAC_ADDR))
             {
-                string test = parentForm.getParam(RT50_parsefield.PF_BT_MAC_ADDR);
+                string macAddress = parentForm.getParam(RT50_parsefield.PF_BT_MAC_ADDR);
 
-                test = test.Replace("\r", "");
+                macAddress = macAddress.Replace("\r", "");
 
-                mac_addr_txt.Text = "MAC Address: " + test;
+                mac_addr_txt.Text = "MAC Address: " + macAddress;
             }
 
             // Update BT FW AWL Version
             if (parentForm.sendGetCommand(RT50_parsefield.PF_BT_FW_AWL_VERSION))
             {
-                string test = parentForm.getParam(RT50_parsefield.PF_BT_FW_AWL_VERSION);
+                string version = parentForm.getParam(RT50_parsefield.PF_BT_FW_AWL_VERSION);
 
-                test = test.Replace("\r", "");
+                version = version.Replace("\r", "");
 
-                awl_bt_fw_version_txt.Text = "Bluetooth FW Version: " + test;
+                awl_bt_fw_version_txt.Text = "Bluetooth FW Version: " + version;
             }
         }
 
@@ -116,13 +116,13 @@ namespace DrasaNex
                 {
                     bt_status_txt.Text = "Status: Verifying...";
 
-                    string test = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
+                    string name = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
 
-                    test = test.Replace("\r", "");
+                    name = name.Replace("\r", "");
 
                     // The name counts as set only when the read-back matches the text box exactly;
                     // either way the box then shows what the device reports.
-                    if(bluetoothName.Text != test)
+                    if(bluetoothName.Text != name)
                     {
                         // Error 1 means the set failed, 2 the read-back failed, 3 the read-back
                         // differed.
@@ -135,7 +135,7 @@ namespace DrasaNex
                     }
 
                     // Show the name the device reports
-                    bluetoothName.Text = test;
+                    bluetoothName.Text = name;
                 }
                 else
                 {

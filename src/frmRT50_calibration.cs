@@ -56,7 +56,7 @@ namespace DrasaNex
       if (int.TryParse(this.parentForm.getParam(RT50_parsefield.PF_CHANNEL0_OUTPUT_TYPE), out value))
       {
         //disable the VOUT selection button
-        if(this.parentForm.variant == 2L)
+        if(this.parentForm.variant == (uint)RT50_Variant_t.RT50_LOOP)
           this.channelA.Enabled = false;
         this.channel0OutputType = (output_scale)value;
       }

@@ -22,13 +22,13 @@ namespace DrasaNex
 	    {
 		    if (parentForm.sendGetCommand (RT50_parsefield.PF_BLUETOOTH_NAME))
 		    {
-			    string br_val = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
-                br_val = br_val.Replace("\r", "");
+			    string name = parentForm.getParam(RT50_parsefield.PF_BLUETOOTH_NAME);
+                name = name.Replace("\r", "");
 		    }
 
-		    // Limit fields are read only for variants 1 and 2. For other variants the controls
-		    // keep their designer defaults.
-		    if (parentForm.variant == 1 || parentForm.variant == 2)
+		    // Limit fields are read only for the DC and loop variants. For other variants the
+		    // controls keep their designer defaults.
+		    if (parentForm.variant == (uint)RT50_Variant_t.RT50_DC || parentForm.variant == (uint)RT50_Variant_t.RT50_LOOP)
 		    {
 			    update_limit1 ();
 			    update_limit2 ();
